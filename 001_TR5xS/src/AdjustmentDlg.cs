@@ -7,6 +7,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Threading;
 using TR5xS.Properties;
+using Message = TR5xS.Properties.Message;
 namespace TR5xS
 {
 	/// <summary>
@@ -1103,7 +1104,7 @@ namespace TR5xS
 			if ( com.GetSeriesCode () == MachineKind.TR5xS ) 
 			{
 				Com_Wrapper wrapObj = new Com_Wrapper(selectMInfo.sComPortKind_prp);
-				if( selectMInfo.sComPortKind_prp != MachinePortKind.none  ){
+				if( selectMInfo.sComPortKind_prp != ComPortKind.NoPort  ){
 					funcResult = wrapObj.MemoRead_FibCom( rData );
 				}
 				else{
@@ -1155,7 +1156,7 @@ namespace TR5xS
 			//********************
 			if (ComBaseFunc.CanAdjustment_TR55i (selectMInfo.sComMachineKind_prp)) 
 			{
-				if( selectMInfo.sComPortKind_prp == MachinePortKind.none ){
+				if( selectMInfo.sComPortKind_prp == ComPortKind.NoPort ){
 					MyUty.MyMsgBoxDIFCODEError(this);
 					return false;
 				}

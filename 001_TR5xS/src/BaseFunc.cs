@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TR5xS.Properties;
-using Td5xFibCom_CS.dll;
 using Microsoft.Win32;
 using Microsoft.Win32.SafeHandles;
 
@@ -955,28 +954,28 @@ namespace TR5xS
             string c = "";
             switch (unit)
             {
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.K_Sensor:
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.K_Sensor_F:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.K_SensorUnit_C:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.K_SensorUnit_F:
                     c = "Type K";
                     break;
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.J_Sensor:
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.J_Sensor_F:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.J_SensorUnit_C:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.J_SensorUnit_F:
                     c = "Type J";
                     break;
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.T_Sensor:
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.T_Sensor_F:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.T_SensorUnit_C:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.T_SensorUnit_F:
                     c = "Type T";
                     break;
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.S_Sensor:
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.S_Sensor_F:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.S_SensorUnit_C:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.S_SensorUnit_F:
                     c = "Type S";
                     break;
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.Pt100_C:
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.Pt100_F:
+                case dDefSt.TR55i.DefineTR55i_TemprPtData.Pt100_SensorUnit_C:
+                case dDefSt.TR55i.DefineTR55i_TemprPtData.Pt100_SensorUnit_F:
                     c = "Pt100";
                     break;
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.Pt1000_C:
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.Pt1000_F:
+                case dDefSt.TR55i.DefineTR55i_TemprPtData.Pt1000_SensorUnit_C:
+                case dDefSt.TR55i.DefineTR55i_TemprPtData.Pt1000_SensorUnit_F:
                     c = "Pt1000";
                     break;
             }
@@ -1157,28 +1156,28 @@ namespace TR5xS
 			Byte rtn = dDefSt.COMBOBOX.PT100_C;
 			switch(selectData)
 			{
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.K_Sensor:
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.K_Sensor_F:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.K_SensorUnit_C:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.K_SensorUnit_F:
 					rtn = dDefSt.COMBOBOX.K;
 					break;
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.J_Sensor:
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.J_Sensor_F:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.J_SensorUnit_C:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.J_SensorUnit_F:
 					rtn = dDefSt.COMBOBOX.J;
 					break;
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.T_Sensor:
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.T_Sensor_F:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.T_SensorUnit_C:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.T_SensorUnit_F:
 					rtn = dDefSt.COMBOBOX.T;
 					break;
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.S_Sensor:
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.S_Sensor_F:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.S_SensorUnit_C:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.S_SensorUnit_F:
 					rtn = dDefSt.COMBOBOX.S;
 					break;
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.Pt100_C:
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.Pt100_F:
+				case dDefSt.TR55i.DefineTR55i_TemprPtData.Pt100_SensorUnit_C:
+				case dDefSt.TR55i.DefineTR55i_TemprPtData.Pt100_SensorUnit_F:
 					rtn = dDefSt.COMBOBOX.PT100STwo;
 					break;
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.Pt1000_C:
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.Pt1000_F:
+				case dDefSt.TR55i.DefineTR55i_TemprPtData.Pt1000_SensorUnit_C:
+				case dDefSt.TR55i.DefineTR55i_TemprPtData.Pt1000_SensorUnit_F:
 					rtn = dDefSt.COMBOBOX.PT1000;
 					break;
 			}
@@ -1190,28 +1189,28 @@ namespace TR5xS
             string c = "";
             switch (unit)
             {
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.K_Sensor:
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.K_Sensor_F:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.K_SensorUnit_C:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.K_SensorUnit_F:
                     c = dDefSt.TR55i.DefineTR55i_TemprCpData.K_Sensor_Str;
                     break;
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.J_Sensor:
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.J_Sensor_F:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.J_SensorUnit_C:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.J_SensorUnit_F:
                     c = dDefSt.TR55i.DefineTR55i_TemprCpData.J_Sensor_Str;
                     break;
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.T_Sensor:
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.T_Sensor_F:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.T_SensorUnit_C:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.T_SensorUnit_F:
                     c = dDefSt.TR55i.DefineTR55i_TemprCpData.T_Sensor_Str;
                     break;
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.S_Sensor:
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.S_Sensor_F:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.S_SensorUnit_C:
+                case dDefSt.TR55i.DefineTR55i_TemprCpData.S_SensorUnit_F:
                     c = dDefSt.TR55i.DefineTR55i_TemprCpData.S_Sensor_Str;
                     break;
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.Pt100_C:
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.Pt100_F:
+                case dDefSt.TR55i.DefineTR55i_TemprPtData.Pt100_SensorUnit_C:
+                case dDefSt.TR55i.DefineTR55i_TemprPtData.Pt100_SensorUnit_F:
                     c = "Pt100";
                     break;
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.Pt1000_C:
-                case dDefSt.TR55i.DefineTR55i_TemprCpData.Pt1000_F:
+                case dDefSt.TR55i.DefineTR55i_TemprPtData.Pt1000_SensorUnit_C:
+                case dDefSt.TR55i.DefineTR55i_TemprPtData.Pt1000_SensorUnit_F:
                     c = "Pt1000";
                     break;
             }
@@ -1230,10 +1229,10 @@ namespace TR5xS
 		{
 			switch(sensor)
 			{
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.K_Sensor:
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.J_Sensor:
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.T_Sensor:
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.S_Sensor:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.K_SensorUnit_C:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.J_SensorUnit_C:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.T_SensorUnit_C:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.S_SensorUnit_C:
 					return true;
 			}
 			return false;
@@ -1248,10 +1247,10 @@ namespace TR5xS
 		{
 			switch(sensor)
 			{
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.K_Sensor_F:
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.J_Sensor_F:
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.T_Sensor_F:
-				case dDefSt.TR55i.DefineTR55i_TemprCpData.S_Sensor_F:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.K_SensorUnit_F:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.J_SensorUnit_F:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.T_SensorUnit_F:
+				case dDefSt.TR55i.DefineTR55i_TemprCpData.S_SensorUnit_F:
 					return true;
 			}
 			return false;
@@ -1264,8 +1263,8 @@ namespace TR5xS
 		/// <returns></returns>
 		public static bool IsPtCSensor(byte sensor)
 		{
-			if(sensor == dDefSt.TR55i.DefineTR55i_TemprCpData.Pt100_C ||
-			   sensor == dDefSt.TR55i.DefineTR55i_TemprCpData.Pt1000_C)
+			if(sensor == dDefSt.TR55i.DefineTR55i_TemprPtData.Pt100_SensorUnit_C ||
+			   sensor == dDefSt.TR55i.DefineTR55i_TemprPtData.Pt1000_SensorUnit_C)
 			{
 				return true;
 			}
@@ -1279,8 +1278,8 @@ namespace TR5xS
 		/// <returns></returns>
 		public static bool IsPtFSensor(byte sensor)
 		{
-			if(sensor == dDefSt.TR55i.DefineTR55i_TemprCpData.Pt100_F ||
-			   sensor == dDefSt.TR55i.DefineTR55i_TemprCpData.Pt1000_F)
+			if(sensor == dDefSt.TR55i.DefineTR55i_TemprPtData.Pt100_SensorUnit_F ||
+			   sensor == dDefSt.TR55i.DefineTR55i_TemprPtData.Pt1000_SensorUnit_F)
 			{
 				return true;
 			}

@@ -229,7 +229,7 @@ namespace TR5xS
             m_gHeaderData_ALL.FromEndTime1 = hData.FromEndTime1;
             // The second end time keeps only the low 16 bits of the first; for example 0x12345678
             // gives 0x5678.
-            m_gHeaderData_ALL.FromEndTime2 = (hData.FromEndTime1 & 0xffff);
+            m_gHeaderData_ALL.FromEndTime2 = (uint)(hData.FromEndTime1 & 0xffff);
             m_gHeaderData_ALL.BatteryTime = hData.BatteryTime;
             m_gHeaderData_ALL.RecStartMode = hData.RecStartMode;
             m_gHeaderData_ALL.RecMode = hData.RecMode;

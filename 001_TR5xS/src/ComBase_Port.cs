@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using Td5xFibCom_CS.dll.Td5xCom;
-using Td5xFibCom_CS.dll.Td5xCom.TR55;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Management;

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using Td5xFibCom_CS;
 
 namespace TR5xS
 {
@@ -58,7 +57,7 @@ namespace TR5xS
 
 			MachineKind mKind = GetSeriesCode();
             // With no model series selected, an empty state is returned without touching any port.
-            if (mKind == MachineKind.NoCode) return chk;
+            if (mKind == MachineKind.NoMachine) return chk;
 
 			ComPriority_Base pri;
 			if (ComBaseFunc.IsRS232CCom(selectMInfo.sComPortKind_prp))
@@ -75,7 +74,7 @@ namespace TR5xS
 			chk = GetComProtocol_TR5(pri.GetMostHighPriorityPort());
 			// The selection is updated only when a command set was settled, so a failed probe
 			// keeps the previous port and model.
-			if (chk.cmdState != ComCommandState.NoCode)
+			if (chk.cmdState != ComCommandState.NoCommand)
 			{
 				selectMInfo.SetInitData(chk.pKind, chk.mComKind, chk.cmdState);
 			}

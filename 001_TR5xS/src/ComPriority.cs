@@ -28,7 +28,7 @@ namespace TR5xS
             RegComportInfo regInfo = new RegComportInfo();
             ComPortKind portKind;
             // The configured connection kind decides which lookup supplies the preferred port.
-            if (regInfo.GetComkindInfo() == UIComkindInfo.USB)
+            if (regInfo.GetComkindInfo() == ComKindName.USB)
             {
                 portKind = regInfo.GetComportInfo_USB();
             }

@@ -1,5 +1,4 @@
 using Td5xFibCom_CS.dll.Td5xCom;                // 2014/06/18 add
-using Td5xFibCom_CS.dll.Td5xData;
 
 using System.Diagnostics;   // 2014/06/18 add
 

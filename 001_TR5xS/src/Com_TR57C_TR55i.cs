@@ -1,5 +1,4 @@
 using Td5xFibCom_CS.dll.Td5xCom;
-using Td5xFibCom_CS.dll.Td5xData;
 
 namespace TR5xS
 {

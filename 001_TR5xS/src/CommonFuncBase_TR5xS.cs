@@ -168,7 +168,7 @@ namespace TR5xS
 					// For these port kinds the RTR link is closed before the device is set back to
 					// 2400.
 					if (
-						_form.selectMInfo.sComPortKind_prp == ComPortKind.RCOthernet
+						_form.selectMInfo.sComPortKind_prp == ComPortKind.TR50C
 						|| _form.selectMInfo.sComPortKind_prp == ComPortKind.RTR57C
 						|| _form.selectMInfo.sComPortKind_prp == ComPortKind.TR57DCi
 					)
@@ -207,8 +207,8 @@ namespace TR5xS
 					}
 					else
 					{
-						// On cancel, only RCOthernet closes the RTR link.
-						if(_form.selectMInfo.sComPortKind_prp == ComPortKind.RCOthernet)
+						// On cancel, only TR50C closes the RTR link.
+						if(_form.selectMInfo.sComPortKind_prp == ComPortKind.TR50C)
 						{
 							Td5x_CS.TdR5RS_RTRCloseComm();
 						}

@@ -8,7 +8,6 @@ using Td5xFibCom_CS.dll.Td5xCom;
 
 namespace TR5xS
 {
-	using Td5xFibCom_CS;
     /// <summary>
     /// DataGetCmd を使って、Serialからデータを取得する
     /// </summary>

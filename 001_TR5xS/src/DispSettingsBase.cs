@@ -115,9 +115,9 @@ namespace TR5xS {
         }
 
         public virtual void SetMachineName_ToCnt() {
-            // Machine kinds other than the three listed keep index 0, the same entry as TR50C.
+            // Machine kinds other than the three listed keep index 0, the same entry as TR51.
             int idx = 0;
-            if ( _form.selectMInfo.sComMachineKind_prp == ComMachineKind.TR50C ) {
+            if ( _form.selectMInfo.sComMachineKind_prp == ComMachineKind.TR51 ) {
                 idx = 0;
             }
             else if ( _form.selectMInfo.sComMachineKind_prp == ComMachineKind.TR51A ) {

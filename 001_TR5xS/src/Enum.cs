@@ -529,5 +529,16 @@ namespace TR5xS
 		/// </summary>
 		unitID,
 	}; 
+	/// <summary>
+	/// TR55i ヘッダの機種コード (MachineType)
+	/// </summary>
+    public enum Kind : byte
+    {
+        TR5xS_CP = dDef_Common.Def_TR55iTC_HeaderHW,
+        TR5xS_PT = dDef_Common.Def_TR55iPT_HeaderHW,
+        TR5xS_AC = dDef_Common.Def_TR55iElc_HeaderHW,
+        TR5xS_V = dDef_Common.Def_TR55iVolt_HeaderHW,
+        TR5xS_P = dDef_Common.Def_TR55iPls_HeaderHW,
+    };
     #endregion
 }

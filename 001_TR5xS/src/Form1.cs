@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using System.Runtime.InteropServices;
-using Td5xFibCom_CS.dll;
+using Td5xCom = Td5xFibCom_CS.dll.Td5xCom;
 using System.Reflection;
 using System.Diagnostics;
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 
 using TR5xS.Properties;
+using Message = TR5xS.Properties.Message;
 
 namespace TR5xS
 {

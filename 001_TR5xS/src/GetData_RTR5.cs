@@ -6,7 +6,6 @@ using Td5xFibCom_CS.dll.Td5xCom;
 using TR5xS.Properties;
 using Message = TR5xS.Properties.Message;
 
-using ValidationControls;
 using System.Timers;
 using System.Security.Permissions;
 using System.Security.Principal;

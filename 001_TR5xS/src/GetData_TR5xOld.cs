@@ -47,10 +47,10 @@ namespace TR5xS
             }
             else
             {
-                // On ports of the 50 kind with a TR5106, this blocks the calling thread for 2
+                // On ports of the 50 kind with a TR51, this blocks the calling thread for 2
                 // seconds before the command is built.
                 if (ComBaseFunc.Is50PortKind(_form.selectMInfo.sComPortKind_prp) == true &&
-                    _form.selectMInfo.sComMachineKind_prp == ComMachineKind.TR5106)
+                    _form.selectMInfo.sComMachineKind_prp == ComMachineKind.TR51)
                 {
                     System.Threading.Thread.Sleep(2000);
                 }

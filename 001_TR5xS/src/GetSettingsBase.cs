@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using TrCom;
 
 namespace TR5xS {
     /// <summary>

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Elvelio.Windows.Forms;
 using Td5xFibCom_CS.dll.Td5xCom;
-using Td5xFibCom_CS.dll.Td5xData;
 
 namespace TR5xS
 {

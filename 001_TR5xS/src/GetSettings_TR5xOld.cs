@@ -1,6 +1,5 @@
 using System;
 using Td5xFibCom_CS.dll.Td5xCom;
-using Td5xFibCom_CS.dll.Td5xCom.TR55;
 
 
 

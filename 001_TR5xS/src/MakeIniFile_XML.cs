@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using Td5xFibCom_CS.dll.Td5xCom;
-using CommonValidationControl;
 using System.Xml;
 using System.Xml.XPath;
 

@@ -344,7 +344,7 @@ namespace TR5xS {
 
         private void SetDetailData_Pulse( RecStartDetail_TR55i_BaseData bd, byte pulseType, byte lcd, ushort llimit, ushort hlimit, ushort jdgtime ) {
             // 0x4d selects the effective pulse type; every other value maps to the internal type.
-            bd.pulseType = ( pulseType == 0x4d ) ? ChTypePulseEnum.积分_Effective : ChTypePulseEnum.积分_Internal;
+            bd.pulseType = ( pulseType == 0x4d ) ? ChTypePulseEnum.DownPulse : ChTypePulseEnum.UpPulse;
             bd.ChType_Pulse_All._b = pulseType;
             bd.Pulse_LCD_All._b = lcd;
             bd.LLimit_All._b = llimit;
@@ -389,7 +389,7 @@ namespace TR5xS {
 
         private void GetRecStartTimeData( RecStartDetail_TR55i_BaseData detail ) {
             CommonUty comm = new CommonUty();
-            bool isSokuji = ( detail.recStartMode == RecStartModeEnum.即时开始 );
+            bool isSokuji = ( detail.recStartMode == RecStartModeEnum.RecSokujiStart );
 
             if ( isSokuji ) {
                 /// 即時記録の時の開始時間が現在よりも近くならないように１秒足す
@@ -415,7 +415,7 @@ namespace TR5xS {
 
         private void CheckPreheatData( RecStartInfo_TR55i_Base stB ) {
             var detail = stB.TR55i_StDetailData;
-            if ( ( detail.Preheat_All._t != PreheatEnum.なし ) && ( detail.Preheat_Time_All._b > (ushort)detail.recInterval ) ) {
+            if ( ( detail.Preheat_All._t != PreheatEnum.OFF ) && ( detail.Preheat_Time_All._b > (ushort)detail.recInterval ) ) {
                 detail.Preheat_Time_All._b = (ushort)detail.recInterval;
             }
         }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Td5xFibCom_CS.dll.Td5xCom;
-using CommonValidationControl;
 
 
 namespace TR5xS

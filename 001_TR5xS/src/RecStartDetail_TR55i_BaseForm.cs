@@ -17,6 +17,14 @@ namespace TR5xS
         /// </summary>
         private RecStartDetail_TR55i_Form _form;
         /// <summary>
+        /// 上下限値タブの番号
+        /// </summary>
+        protected enum TAB_NO
+        {
+            TAB_GRAPH = 0,
+            TAB_CCONVERSION = 1,
+        }
+        /// <summary>
         /// 子画面個別のProperty設定データ
         /// </summary>
         protected ScaleSettings   _scaleSettings;
@@ -183,13 +191,13 @@ namespace TR5xS
         {
             ValidationProperty hLmtValidation     = hLmt.Validation;
             hLmtValidation.EnableRangeValidator   = true;
-            hLmtValidation.ValidationType         = ValidationData.ValidationDataType.Number;
+            hLmtValidation.ValidationType         = ValidationData.ValidationDataType.Double;
             hLmtValidation.RangeErrorMessage      = Properties.Message.INPUT_ERROR;
             hLmtValidation.TypeMismatchErrorMessage = Properties.Message.INPUT_ERROR;
 
             ValidationProperty lLmtValidation     = lLmt.Validation;
             lLmtValidation.EnableRangeValidator   = true;
-            lLmtValidation.ValidationType         = ValidationData.ValidationDataType.Number;
+            lLmtValidation.ValidationType         = ValidationData.ValidationDataType.Double;
             lLmtValidation.RangeErrorMessage      = Properties.Message.INPUT_ERROR;
             lLmtValidation.TypeMismatchErrorMessage = Properties.Message.INPUT_ERROR;
         }
@@ -458,7 +466,7 @@ namespace TR5xS
         protected void SetLmtTextBoxValidation(ValidationTextBox tbox, ErrorProvider err)
         {
             tbox.Validation.EnableRangeValidator = true;
-            tbox.Validation.ValidationType = ValidationData.ValidationDataType.Number;
+            tbox.Validation.ValidationType = ValidationData.ValidationDataType.Double;
             tbox.Validation.RangeErrorMessage = Properties.Message.INPUT_ERROR;
             tbox.Validation.TypeMismatchErrorMessage = Properties.Message.INPUT_ERROR;
             tbox.Validation.ErrorProvider = err;

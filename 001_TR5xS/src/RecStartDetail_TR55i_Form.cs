@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Resources;
-using Td5xFibCom_CS.dll;
+using Td5xCom = Td5xFibCom_CS.dll.Td5xCom;
 using Elvelio.Windows.Forms;
 using Elvelio.Windows.Forms.Validation;
 

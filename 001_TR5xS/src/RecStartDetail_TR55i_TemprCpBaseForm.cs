@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using Elvelio.Windows.Forms.Editors;
-using Elvelio.Windows.Forms.Thermometer;
-using Elvelio.Windows.Forms.PropertyGridValidation;
 
-using TrCom;
 
 namespace TR5xS
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using Elvelio.Windows.Forms;
 using Td5xFibCom_CS.dll.Td5xCom;     // 2014/06/25 add
-using Td5xFibCom_CS.dll.Td5xData;    // 2014/06/25 add
 
 namespace TR5xS
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using TR5xS.Properties;
 using Td5xFibCom_CS.dll.Td5xCom;
-using ValidationControls;
 
 
 namespace TR5xS

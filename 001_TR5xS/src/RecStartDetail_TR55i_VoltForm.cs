@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TR5xS.Properties;
+using Message = TR5xS.Properties.Message;
 using Elvelio.Windows.Forms;
 using Elvelio.Windows.Forms.Validation;
 

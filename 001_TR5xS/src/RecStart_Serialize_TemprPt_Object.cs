@@ -1,6 +1,5 @@
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using ValidationControls;
 
 namespace TR5xS {
     /// <summary>

@@ -1,4 +1,3 @@
-using Td5xFibCom_CS.dll;
 using Td5xFibCom_CS.dll.Td5xCom;
 
 namespace TR5xS {

@@ -758,7 +758,7 @@ namespace TR5xS
             // Monitoring counts as off only when the judge time is off and both limit strings are
             // equal. Any limit difference or judge time turns it on, and the raw flag stays 0 or 1
             // to match.
-            if ((wJudgeTime == WarningJudgeTimeEnum.off)
+            if ((g.LimitJdg == 0)
                 && (HLimitString == LLimitString))
             {
                 warnMonitor = WarningMonitorEnum.Off;

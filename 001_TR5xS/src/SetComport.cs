@@ -245,9 +245,9 @@ namespace TR5xS
                     if (com.GetSeriesCode() != MachineKind.NoMachine)
                     {
                         cmdState = com.GetComProtocol_TR5(port);
-                        // A TR56DC reply does not end the search. Any other reply ends it with 1,
-                        // whether or not the user confirms.
-                        if (cmdState.cmdState != ComMachineKind.TR56DC)
+                        // A reply with no command set does not end the search. Any other reply ends
+                        // it with 1, whether or not the user confirms.
+                        if (cmdState.cmdState != ComCommandState.NoCommand)
                         {
                             if (DialogResult.Yes == MyMessageBox.MyConfirmMessage(this,
                                 AutoFindMessage(cmdState.mComKind, nRS232CPortNum)))

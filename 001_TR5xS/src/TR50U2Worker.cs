@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using Td5xFibCom_CS;
 
 namespace TR5xS
 {

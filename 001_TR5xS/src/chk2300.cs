@@ -275,7 +275,7 @@ namespace TR5xS
 
         public void InitComPortInfo()
         {
-            if (regCom.GetComkindInfo() == ComKindEnum.USB)
+            if (regCom.GetComkindInfo() == ComKindName.USB)
             {
                 this.sComPortKind_prp = (regCom.GetComportInfo_USB());
             }
@@ -320,8 +320,8 @@ namespace TR5xS
             // Equal upper and lower limits are shown as "---", meaning no limits are set.
             if (_gHeader.UTempr != _gHeader.LTempr)
             {
-                _gDetail.SetULimit(ComBaseFunc.MakeElectricLimitText((int)_gHeader.UTempr));
-                _gDetail.SetLLimit(ComBaseFunc.MakeElectricLimitText((int)_gHeader.LTempr));
+                _gDetail.SetULimit(ComBaseFunc.MakeElectricLimitText(_gHeader.UTempr));
+                _gDetail.SetLLimit(ComBaseFunc.MakeElectricLimitText(_gHeader.LTempr));
             }
             else
             {
@@ -811,7 +811,7 @@ public override void SetRecStartTabCommonData()
            }
    
            // Goes through SetTemprUnitEnum so that each subclass decides how the unit is stored.
-           int iDunit = (int)(_form.CelUnitRadioBtn.Checked ? CellorFahEnum.CELSIUS : CellorFahEnum.FAHRENHEIT);
+           int iDunit = (int)(_form.CelUnitRadioBtn.Checked ? CellorFahEnum.Cell : CellorFahEnum.Fah);
            _stInfo_TR55i_base.SetTemprUnitEnum(iDunit);
 
            // When neither IrDA button is checked, irda keeps the value it already had.

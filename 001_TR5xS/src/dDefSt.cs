@@ -260,5 +260,191 @@ namespace TR5xS
         }
 		#endregion
 
+		#region 通信・機種コード
+		/// <summary>
+		/// 機種コード (2バイト長、旧TR5xは下2桁、TR55iヘッダは1バイト)
+		/// </summary>
+		public static class MCODE
+		{
+			public const ushort TR51 = dDef_Common.Def_TR51_HW;
+			public const ushort TR51A = dDef_Common.Def_TR51A_HW;
+			public const ushort TR52 = dDef_Common.Def_TR52_HW;
+
+			public const ushort TR51S = dDef_Common.Def_TR51S_HW;
+			public const ushort TR52S = dDef_Common.Def_TR52S_HW;
+			public const ushort TR51i = dDef_Common.Def_TR51i_HW;
+			public const ushort TR52i = dDef_Common.Def_TR52i_HW;
+			public const ushort TR55i_TC = dDef_Common.Def_TR55iTC_MCD;
+			public const ushort TR55i_TC_FW2_31 = 0x5511;
+			public const ushort TR55i_Pt = dDef_Common.Def_TR55iPt_MCD;
+			public const ushort TR55i_A = dDef_Common.Def_TR55iA_MCD;
+			public const ushort TR55i_V = dDef_Common.Def_TR55iV_MCD;
+			public const ushort TR55i_PLS = dDef_Common.Def_TR55iPLS_MCD;
+			public const ushort RTR51 = dDef_Common.Def_RTR51_HW;
+			public const ushort RTR52 = dDef_Common.Def_RTR52_HW;
+			public const ushort RTR53 = dDef_Common.Def_RTR53_HW;
+			public const ushort RVR52 = dDef_Common.Def_RVR52_HW;
+
+			// TR-57x経由
+			public const ushort TR51S_57 = dDef_Common.Def_TR51S_HW;
+			public const ushort TR51S_Ext = dDef_Common.Def_TR51_57_HW;
+			public const ushort TR52S_57 = dDef_Common.Def_TR52S_HW;
+			public const ushort TR51_57 = dDef_Common.Def_TR51_57_HW;
+			public const ushort TR51A_57 = dDef_Common.Def_TR51A_57_HW;
+			public const ushort TR52_57 = dDef_Common.Def_TR52_57_HW;
+
+			// TR55i ヘッダの機種コード
+			public const byte TR55i_TempData = dDef_Common.Def_TR55i_HeaderHW;
+			public const byte TR55i_TemprCp = dDef_Common.Def_TR55iTC_HeaderHW;
+			public const byte TR55i_TemprPt = dDef_Common.Def_TR55iPT_HeaderHW;
+			public const byte TR55i_ElectricData = dDef_Common.Def_TR55iElc_HeaderHW;
+			public const byte TR55i_VoltData = dDef_Common.Def_TR55iVolt_HeaderHW;
+			public const byte TR55i_PulseData = dDef_Common.Def_TR55iPls_HeaderHW;
+		}
+
+		/// <summary>
+		/// 通信速度の指定フラグ
+		/// </summary>
+		public static class eBPSFlag
+		{
+			public const byte BPS2400 = 0;
+			public const byte BPS4800 = 1;
+			public const byte BPS9600 = 2;
+			public const byte BPS19200 = 3;
+			public const byte BPS38400 = 4;
+		}
+
+		/// <summary>
+		/// RTR52-Ptのセンサ、TR55i-PLSの警告ポート
+		/// </summary>
+		public static class LMT
+		{
+			public const byte RTR52PTID_LongLength = dDef_Common.Def_Sensor_PT100;
+			public const byte RTR52PTID_LongLength2 = dDef_Common.Def_Sensor_PT1000;
+			public const byte UpPort_PlsKind = (byte)PulseWarnPorlarityEnum.UpPulse;
+			public const byte DownPort_PlsKind = (byte)PulseWarnPorlarityEnum.DownPulse;
+		}
+		#endregion
+
+		#region Pvxファイル・表示
+		public static class Pvx
+		{
+			public static class DataKind
+			{
+				public const byte Tempr = dDef_Common.Def_ChType_Tempr;
+				public const byte CelUnit = dDef_Common.CELLUNIT;
+				public const byte FahUnit = dDef_Common.FAHUNIT;
+				public const byte EventPls = dDef_Common.Def_ChType1_Event;
+				public const byte DownPls = dDef_Common.Def_ChType_DownPls_55i;
+				public const byte UpPls = dDef_Common.Def_ChType_UpPls_55i;
+				public const byte VoltVolt = dDef_Common.Def_ChType_V1;
+				public const byte False7 = dDef_Common.Def_ChType_V3;
+				public const byte False4 = dDef_Common.Def_ChType_V4;
+				public const byte False6 = dDef_Common.Def_ChType_V5;
+				public const byte VoltAmpare = dDef_Common.Def_ChType_E1;
+				public const byte VoltAmpare2 = dDef_Common.Def_ChType_E2;
+				public const byte False8 = dDef_Common.Def_ChType_E3;
+				public const byte False2 = dDef_Common.Def_ChType_E4;
+				public const byte False5 = dDef_Common.Def_ChType_E5;
+			}
+
+			/// <summary>
+			/// 電池寿命 [日] (BAT_20PERCENT, BAT_REMAIN を日数にしたもの)
+			/// </summary>
+			public static class BatteryCapability
+			{
+				public const int Confirm = (int)(dDef_Common.BAT_20PERCENT / (60 * 24));
+				public const int LightNow = dDef_Common.BAT_REMAIN / (60 * 24);
+			}
+
+			public static class SubdatKind
+			{
+				public const byte UpPulse = (byte)ChTypePulseEnum.UpPulse;
+				public const byte DownPulse = (byte)ChTypePulseEnum.DownPulse;
+				public const byte RecFormat_Syunji = (byte)RecFormatEnum.Syunji;
+				public const byte RecFormat_Heikin = (byte)RecFormatEnum.Heikin;
+			}
+
+			public static class LcdText
+			{
+				public const byte SumCount = (byte)Pulse_LCDEnum.Disp_SumCount;
+				public const byte WindowAve = (byte)Pulse_LCDEnum.Disp_Window;
+			}
+
+			public static class ChattFilter
+			{
+				public const byte ON = (byte)ChatteringEnum.ON;
+				public const byte OFF = (byte)ChatteringEnum.OFF;
+			}
+
+			public static class WarnPulseType
+			{
+				public const byte Pulse = (byte)PulseWarnKindEnum.Pulse;
+				public const byte Event = (byte)PulseWarnKindEnum.Event;
+			}
+
+			/// <summary>
+			/// PVXファイルのch1の種別
+			/// </summary>
+			public static class ChannnelKind
+			{
+				public const byte UpPls = dDef_Common.Def_ChType_UpPls_55i;
+				public const byte DownPls = dDef_Common.Def_ChType_DownPls_55i;
+				public const byte Current = dDef_Common.Def_ChType_E1;
+				public const byte Volt = dDef_Common.Def_ChType_V1;
+			}
+		}
+
+		public static class AnalogData
+		{
+			public const ushort ValueNan = TR55i.INVALID_LIMIT_DATA;
+		}
+
+		/// <summary>
+		/// TR55iのセンサ設定 (CSetSensor_Data.ch1Kind)
+		/// </summary>
+		public static class COMBOBOX
+		{
+			public const byte PT100_C = (byte)HWSensorEnum.HW_Other_Sensor;
+			public const byte K = (byte)HWSensorEnum.HW_K_Sensor;
+			public const byte J = (byte)HWSensorEnum.HW_J_Sensor;
+			public const byte T = (byte)HWSensorEnum.HW_T_Sensor;
+			public const byte S = (byte)HWSensorEnum.HW_S_Sensor;
+			public const byte PT100STwo = (byte)HWSensorEnum.HW_Pt100_Sensor;
+			public const byte PT1000 = (byte)HWSensorEnum.HW_Pt1000_Sensor;
+		}
+
+		/// <summary>
+		/// 計器上の上下限値
+		/// </summary>
+		public static class CTRLLIMIT
+		{
+			public const double CpMin = TR55i.LIMIT_MIN_TEMPR;
+			public const double CpMax = TR55i.LIMIT_MAX_TEMPR;
+			public const double PtMin = TR55i.LIMIT_MIN_TEMPR_PT;
+			public const double PtMax = TR55i.LIMIT_MAX_TEMPR_PT;
+			public const double ElMin = TR55i.LIMIT_MIN_ELECTRIC;
+			public const double ElMax = TR55i.LIMIT_MAX_ELECTRIC;
+			public const double VoltMin = TR55i.LIMIT_MIN_VOLT_V;
+			public const double VoltMax = TR55i.LIMIT_MAX_VOLT_V;
+			public const int PlsMin = TR55i.LIMIT_MIN_PULSE;
+			public const int PlsMax = TR55i.LIMIT_MAX_PULSE;
+		}
+
+		public static class OemUnit
+		{
+			public const int OEM_C = dDef_Common.UnitID_Cel;
+			public const int OEM_F = dDef_Common.UnitID_Fah;
+		}
+
+		/// <summary>
+		/// 記録開始時刻文字列 "YYYYMMDDhhmmss"
+		/// </summary>
+		public static class RecStartTimeStr
+		{
+			public const int dataLength = 14;
+		}
+		#endregion
+
 	}
 }

@@ -540,4 +540,15 @@ namespace TR5xS
         #endregion
         #endregion
     }
+
+    /// <summary>
+    /// システム共通の定数
+    /// </summary>
+    public static class ComSysDef
+    {
+        /// <summary>
+        /// 空文字列の判定に使う長さ
+        /// </summary>
+        public const int ZEROCHK = 0;
+    }
 }
