@@ -8,6 +8,8 @@ namespace TR5xS.Tests
         [Fact]
         public void NothingAttached_SearchReportsNoPort()
         {
+            // Form1's constructor sets the lock that the USB device search takes.
+            GLOBAL.myLock = new object();
             SelectMachineKind.GetInstance().sComMachineKind_prp = ComMachineKind.TR52S;
             ComCheckState chk = ComCodeSelect.GetInstance().CheckComStartMachine();
             Assert.Equal(ComPortKind.NoPort, chk.pKind);
