@@ -173,6 +173,10 @@ namespace TR5xS
                             m_sInfo.IrDASetting_RecSt);
                     }
                 }
+                else
+                {
+                    _form.m_xmlIni.RecStartSettings_TR5S(_form.hFunc.GetHeaderInfo_TR5S(m_sInfo.RetGetAll5Header()));
+                }
             }
             // Returns false when the first header read fails. For models other than TR51i/TR52i it
             // returns the result of that first read.
