@@ -1,7 +1,7 @@
 // Stand-in for the absent vendor device library Td5xFibCom_CS, written from the callers in this
 // repository (001_TR5xS/src). Only the operations the project calls exist, with the parameter
-// and return types of their call sites. No adapter or logger is attached in this build, so every
-// operation answers as the vendor library does with nothing plugged in.
+// and return types of their call sites. Every operation goes to the simulated adapter and logger
+// in Td5xSim.cs; the TD5X_* environment variables described there choose what is attached.
 using System.Runtime.CompilerServices;
 
 namespace Td5xFibCom_CS.dll.Td5xCom
@@ -411,9 +411,6 @@ namespace Td5xFibCom_CS.dll.Td5xCom
 
         // Dispatch
 
-        /// <summary>General communication failure reported by ComError (dDef_Common ComErr_All).</summary>
-        private const int ComErrAll = -1000;
-
         private static readonly object[] None = new object[0];
 
         private static object[] A(params object[] args) => args;
@@ -428,17 +425,9 @@ namespace Td5xFibCom_CS.dll.Td5xCom
         /// The single point every operation goes through: <paramref name="op"/> is the public
         /// method's name (e.g. "TdTR57C_Get5sHeader_FibCom"), <paramref name="args"/> its arguments
         /// in order (request and reply objects by reference). The result is the library's integer
-        /// answer; bool operations are true when it is greater than 0. With no adapter attached the
-        /// answer is always 0 (false, "not opened", "not connected"), and ComError reports the
-        /// general communication error. A simulated adapter and logger can later be plugged in here.
+        /// answer; bool operations are true when it is greater than 0. The simulated adapter and
+        /// logger (Td5xSim) give the answer.
         /// </summary>
-        private static int Call(string op, object[] args)
-        {
-            if (args.Length == 1 && args[0] is ErrorInfoData e)
-            {
-                e.m_Error_All = ComErrAll;
-            }
-            return 0;
-        }
+        private static int Call(string op, object[] args) => Td5xSim.Call(op, args);
     }
 }
