@@ -816,7 +816,7 @@ namespace TR5xS
 			} else{
 				// The dialog closes itself when the device could not be read, so no adjustment is
 				// made from default values.
-				this.Dispose();
+				this.Close();
 			}
 		}
 
