@@ -782,7 +782,7 @@ namespace TR5xS
 			this.errorProvider1.SetIconAlignment(this.After_Point2_TextBox, (System.Windows.Forms.ErrorIconAlignment)resources.GetObject("After_Point2_TextBox.IconAlignment"));
 			this.errorProvider1.SetIconPadding(this.After_Point2_TextBox, (int)resources.GetObject("After_Point2_TextBox.IconPadding"));
 			this.After_Point2_TextBox.Name = "After_Point2_TextBox";
-			this.After_Point2_TextBox.Validation = new ValidationProperty(ValidationData.ValidationDataType.String, false, false, false, false, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, "{0}の項目は必須入力です。", "{0}に入力した型が許されている型({1})と違います。", "{0}に入力した値は{1}と一致しません。", "{0}に入力した値は{1}から{2}の範囲ではありません。", "{0}の入力は形式異常です。", (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.ErrorProvider)null);
+			this.After_Point2_TextBox.Validation = new ValidationProperty(ValidationData.ValidationDataType.String, false, false, false, false, "", "", "", "", "", "", "", "", "{0}の項目は必須入力です。", "{0}に入力した型が許されている型({1})と違います。", "{0}に入力した値は{1}と一致しません。", "{0}に入力した値は{1}から{2}の範囲ではありません。", "{0}の入力は形式異常です。", (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.ErrorProvider)null);
 			this.After_Point2_TextBox.TextChanged += new System.EventHandler(this.After_Point2_TextBox_TextChanged);
 			this.Before_Point2_TextBox.AccessibleDescription = null;
 			this.Before_Point2_TextBox.AccessibleName = null;
@@ -793,7 +793,7 @@ namespace TR5xS
 			this.errorProvider1.SetIconAlignment(this.Before_Point2_TextBox, (System.Windows.Forms.ErrorIconAlignment)resources.GetObject("Before_Point2_TextBox.IconAlignment"));
 			this.errorProvider1.SetIconPadding(this.Before_Point2_TextBox, (int)resources.GetObject("Before_Point2_TextBox.IconPadding"));
 			this.Before_Point2_TextBox.Name = "Before_Point2_TextBox";
-			this.Before_Point2_TextBox.Validation = new ValidationProperty(ValidationData.ValidationDataType.String, false, false, false, false, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, "{0}の項目は必須入力です。", "{0}に入力した型が許されている型({1})と違います。", "{0}に入力した値は{1}と一致しません。", "{0}に入力した値は{1}から{2}の範囲ではありません。", "{0}の入力は形式異常です。", (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.ErrorProvider)null);
+			this.Before_Point2_TextBox.Validation = new ValidationProperty(ValidationData.ValidationDataType.String, false, false, false, false, "", "", "", "", "", "", "", "", "{0}の項目は必須入力です。", "{0}に入力した型が許されている型({1})と違います。", "{0}に入力した値は{1}と一致しません。", "{0}に入力した値は{1}から{2}の範囲ではありません。", "{0}の入力は形式異常です。", (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.ErrorProvider)null);
 			this.Before_Point2_TextBox.TextChanged += new System.EventHandler(this.Before_Point2_TextBox_TextChanged);
 			this.After_Point1_TextBox.AccessibleDescription = null;
 			this.After_Point1_TextBox.AccessibleName = null;
@@ -804,7 +804,7 @@ namespace TR5xS
 			this.errorProvider1.SetIconAlignment(this.After_Point1_TextBox, (System.Windows.Forms.ErrorIconAlignment)resources.GetObject("After_Point1_TextBox.IconAlignment"));
 			this.errorProvider1.SetIconPadding(this.After_Point1_TextBox, (int)resources.GetObject("After_Point1_TextBox.IconPadding"));
 			this.After_Point1_TextBox.Name = "After_Point1_TextBox";
-			this.After_Point1_TextBox.Validation = new ValidationProperty(ValidationData.ValidationDataType.String, false, false, false, false, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, "{0}の項目は必須入力です。", "{0}に入力した型が許されている型({1})と違います。", "{0}に入力した値は{1}と一致しません。", "{0}に入力した値は{1}から{2}の範囲ではありません。", "{0}の入力は形式異常です。", (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.ErrorProvider)null);
+			this.After_Point1_TextBox.Validation = new ValidationProperty(ValidationData.ValidationDataType.String, false, false, false, false, "", "", "", "", "", "", "", "", "{0}の項目は必須入力です。", "{0}に入力した型が許されている型({1})と違います。", "{0}に入力した値は{1}と一致しません。", "{0}に入力した値は{1}から{2}の範囲ではありません。", "{0}の入力は形式異常です。", (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.ErrorProvider)null);
 			this.After_Point1_TextBox.TextChanged += new System.EventHandler(this.After_Point1_TextBox_TextChanged);
 			this.Before_Point1_TextBox.AccessibleDescription = null;
 			this.Before_Point1_TextBox.AccessibleName = null;
@@ -815,7 +815,7 @@ namespace TR5xS
 			this.errorProvider1.SetIconAlignment(this.Before_Point1_TextBox, (System.Windows.Forms.ErrorIconAlignment)resources.GetObject("Before_Point1_TextBox.IconAlignment"));
 			this.errorProvider1.SetIconPadding(this.Before_Point1_TextBox, (int)resources.GetObject("Before_Point1_TextBox.IconPadding"));
 			this.Before_Point1_TextBox.Name = "Before_Point1_TextBox";
-			this.Before_Point1_TextBox.Validation = new ValidationProperty(ValidationData.ValidationDataType.String, false, false, false, false, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, "{0}の項目は必須入力です。", "{0}に入力した型が許されている型({1})と違います。", "{0}に入力した値は{1}と一致しません。", "{0}に入力した値は{1}から{2}の範囲ではありません。", "{0}の入力は形式異常です。", (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.ErrorProvider)null);
+			this.Before_Point1_TextBox.Validation = new ValidationProperty(ValidationData.ValidationDataType.String, false, false, false, false, "", "", "", "", "", "", "", "", "{0}の項目は必須入力です。", "{0}に入力した型が許されている型({1})と違います。", "{0}に入力した値は{1}と一致しません。", "{0}に入力した値は{1}から{2}の範囲ではありません。", "{0}の入力は形式異常です。", (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.ErrorProvider)null);
 			this.Before_Point1_TextBox.TextChanged += new System.EventHandler(this.Before_Point1_TextBox_TextChanged);
 			this.Offset_TextBox.AccessibleDescription = null;
 			this.Offset_TextBox.AccessibleName = null;
@@ -826,7 +826,7 @@ namespace TR5xS
 			this.errorProvider1.SetIconAlignment(this.Offset_TextBox, (System.Windows.Forms.ErrorIconAlignment)resources.GetObject("Offset_TextBox.IconAlignment"));
 			this.errorProvider1.SetIconPadding(this.Offset_TextBox, (int)resources.GetObject("Offset_TextBox.IconPadding"));
 			this.Offset_TextBox.Name = "Offset_TextBox";
-			this.Offset_TextBox.Validation = new ValidationProperty(ValidationData.ValidationDataType.String, false, false, false, false, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, "{0}の項目は必須入力です。", "{0}に入力した型が許されている型({1})と違います。", "{0}に入力した値は{1}と一致しません。", "{0}に入力した値は{1}から{2}の範囲ではありません。", "{0}の入力は形式異常です。", (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.ErrorProvider)null);
+			this.Offset_TextBox.Validation = new ValidationProperty(ValidationData.ValidationDataType.String, false, false, false, false, "", "", "", "", "", "", "", "", "{0}の項目は必須入力です。", "{0}に入力した型が許されている型({1})と違います。", "{0}に入力した値は{1}と一致しません。", "{0}に入力した値は{1}から{2}の範囲ではありません。", "{0}の入力は形式異常です。", (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.ErrorProvider)null);
 			this.Offset_TextBox.TextChanged += new System.EventHandler(this.Offset_TextBox_TextChanged);
 			this.Slope_TextBox.AccessibleDescription = null;
 			this.Slope_TextBox.AccessibleName = null;
@@ -837,7 +837,7 @@ namespace TR5xS
 			this.errorProvider1.SetIconAlignment(this.Slope_TextBox, (System.Windows.Forms.ErrorIconAlignment)resources.GetObject("Slope_TextBox.IconAlignment"));
 			this.errorProvider1.SetIconPadding(this.Slope_TextBox, (int)resources.GetObject("Slope_TextBox.IconPadding"));
 			this.Slope_TextBox.Name = "Slope_TextBox";
-			this.Slope_TextBox.Validation = new ValidationProperty(ValidationData.ValidationDataType.String, false, false, false, false, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, TR5xS.Properties.HelpHtml.RecStart, "{0}の項目は必須入力です。", "{0}に入力した型が許されている型({1})と違います。", "{0}に入力した値は{1}と一致しません。", "{0}に入力した値は{1}から{2}の範囲ではありません。", "{0}の入力は形式異常です。", (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.ErrorProvider)null);
+			this.Slope_TextBox.Validation = new ValidationProperty(ValidationData.ValidationDataType.String, false, false, false, false, "", "", "", "", "", "", "", "", "{0}の項目は必須入力です。", "{0}に入力した型が許されている型({1})と違います。", "{0}に入力した値は{1}と一致しません。", "{0}に入力した値は{1}から{2}の範囲ではありません。", "{0}の入力は形式異常です。", (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.Control)null, (System.Windows.Forms.ErrorProvider)null);
 			this.Slope_TextBox.TextChanged += new System.EventHandler(this.Slope_TextBox_TextChanged);
 			this.AccessibleDescription = null;
 			this.AccessibleName = null;
