@@ -939,7 +939,7 @@ namespace TR5xS
 		private void CloseBtn_Click(object sender, System.EventArgs e)
 		{
 			// Closeボタンを押した際のイベント
-			this.Dispose();
+			this.Close();
 		}
 
 		private void HelpBtn_Click(object sender, System.EventArgs e)

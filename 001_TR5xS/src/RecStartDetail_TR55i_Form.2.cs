@@ -1818,16 +1818,16 @@ namespace TR5xS
                 _stInfo_TR55i_base.Debug_DispDetailCommonData();
 
                 MyUty.MyMsgBox(Properties.Message.RECST_SETTING, this);
-                // Dispose closes the dialog directly instead of setting DialogResult, so a caller
-                // gets no result code and must rely on the flags stored in _stInfo_TR55i_base.
-                base.Dispose();
+                // Close sets no DialogResult of its own, so a caller gets no result code and must
+                // rely on the flags stored in _stInfo_TR55i_base.
+                base.Close();
             }
         }
 
         private void Close_Button_Click(object sender, System.EventArgs e)
         {
             // Close discards edits without touching _stInfo_TR55i_base or its flags.
-            base.Dispose();
+            base.Close();
         }
 
         private void Help_Button_Click(object sender, System.EventArgs e)
