@@ -14,6 +14,7 @@
  *   uint32   count;           number of data bytes that follow (the header's ByteCount)
  *   uint8    data[count];     the raw recorded bytes
  *
+ * The program builds Windows paths; as MONO_IOMAP does for managed code, '\\' becomes '/'.
  * Each returns 1 (true) when the file was written, 0 when it could not be.
  * Built by the README's build command (gcc, see 001_TR5xS/TR5xS.csproj) and mapped by the
  * dllmap entries in 001_TR5xS/App.config.
@@ -52,8 +53,22 @@ typedef struct
 static FILE *Begin(const char *filename, const char *tag, const R5HEADERTYPE *hd)
 {
     char t[4] = { 0 };
+    char path[4096];
+    char *p;
     FILE *fp;
-    if (filename == NULL || hd == NULL || (fp = fopen(filename, "wb")) == NULL)
+    if (filename == NULL || hd == NULL || strlen(filename) >= sizeof(path))
+    {
+        return NULL;
+    }
+    strcpy(path, filename);
+    for (p = path; *p; p++)
+    {
+        if (*p == '\\')
+        {
+            *p = '/';
+        }
+    }
+    if ((fp = fopen(path, "wb")) == NULL)
     {
         return NULL;
     }
