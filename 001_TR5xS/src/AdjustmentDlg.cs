@@ -816,7 +816,7 @@ namespace TR5xS
 			} else{
 				// The dialog closes itself when the device could not be read, so no adjustment is
 				// made from default values.
-				this.Dispose();
+				this.Close();
 			}
 		}
 
@@ -939,7 +939,7 @@ namespace TR5xS
 		private void CloseBtn_Click(object sender, System.EventArgs e)
 		{
 			// Closeボタンを押した際のイベント
-			this.Dispose();
+			this.Close();
 		}
 
 		private void HelpBtn_Click(object sender, System.EventArgs e)
