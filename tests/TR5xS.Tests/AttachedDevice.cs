@@ -41,7 +41,7 @@ namespace TR5xS.Tests
             return ComCodeSelect.GetInstance().CheckComStartMachine();
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             File.Delete(_state);
             foreach (string name in new[] { "TD5X_STATE", "TD5X_PORT", "TD5X_LOGGER", "TD5X_COM" })

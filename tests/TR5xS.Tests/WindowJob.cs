@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TR5xS.Tests
+{
+    /// <summary>
+    /// Base of the tests that use the main window as Main starts it, with the simulated device.
+    /// While a job runs, each window that opens over it (message box or dialog) is handed to
+    /// OnModal from a timer that ticks in its modal loop; message-box texts are kept in Messages.
+    /// </summary>
+    public abstract class WindowJob : AttachedDevice
+    {
+        private static readonly FieldInfo MsgBoxText = typeof(MessageBox)
+            .GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+            .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        protected readonly List<string> Messages = new List<string>();
+        protected Form1 Window;
+
+        /// <summary>What the next message boxes are answered with.</summary>
+        protected DialogResult Answer = DialogResult.OK;
+
+        /// <summary>Called once for each dialog (not a message box) that opens; it must close it.</summary>
+        protected Action<Form> OnDialog = f => f.Close();
+
+        /// <summary>Starts the visible tool for a model name, as Main does.</summary>
+        protected Form1 Start(string modelName)
+        {
+            typeof(Form1).GetField("m_cmd_args", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, new[] { modelName });
+            Form1.MessageIDCount = 1000;
+            Window = new Form1();
+            Window.Show();
+            Application.DoEvents();
+            return Window;
+        }
+
+        /// <summary>Clicks a menu item or button of the main window, by its field name.</summary>
+        protected void Click(string name)
+        {
+            object c = typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .GetValue(Window);
+            if (c is ToolStripItem)
+            {
+                ((ToolStripItem)c).PerformClick();
+            }
+            else
+            {
+                ((Button)c).PerformClick();
+            }
+        }
+
+        /// <summary>Runs a job (e.g. a button click) and pumps the window until done() holds.</summary>
+        protected void Run(Action job, Func<bool> done = null, int timeoutMs = 20000)
+        {
+            var seen = new HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f == Window || !f.Visible || !seen.Add(f))
+                    {
+                        continue;
+                    }
+                    if (MsgBoxText.DeclaringType.IsInstanceOfType(f))
+                    {
+                        Messages.Add((string)MsgBoxText.GetValue(f));
+                        f.DialogResult = Answer;
+                    }
+                    else
+                    {
+                        OnDialog(f);
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                job();
+                DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+                while (done != null && !done() && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                Application.DoEvents();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>Waits until a message box has shown the given text.</summary>
+        protected void RunUntilMessage(Action job, string message)
+        {
+            Run(job, () => Messages.Contains(message));
+            Assert.Contains(message, Messages);
+        }
+
+        public override void Dispose()
+        {
+            if (Window != null)
+            {
+                Window.Dispose();
+            }
+            base.Dispose();
+        }
+    }
+}
