@@ -127,8 +127,8 @@ namespace TR5xS
 
 		private void OKbtn_Click(object sender, System.EventArgs e)
 		{
-			// Disposing the form also closes it.
-			this.Dispose();
+			// Close, not Dispose: a modal dialog disposed under Mono leaves its owner disabled.
+			this.Close();
 		}
 
 		/// <summary>

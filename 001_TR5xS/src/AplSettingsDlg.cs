@@ -168,7 +168,7 @@ namespace TR5xS
         private void Cancel_Btn_Click(object sender, System.EventArgs e)
         {
             // Closes without writing either setting.
-            this.Dispose();
+            this.Close();
         }
 
         private void Help_Btn_Click(object sender, System.EventArgs e)

@@ -306,9 +306,8 @@ namespace TR5xS
 
 		private void CloseBtn_Click(object sender, System.EventArgs e)
 		{
-			// Dispose both closes the dialog and releases its controls; nothing is returned to the
-			// caller.
-			this.Dispose();
+			// Nothing is returned to the caller.
+			this.Close();
 		}
 
 		/// <summary>

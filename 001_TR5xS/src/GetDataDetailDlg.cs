@@ -321,14 +321,14 @@ namespace TR5xS
             // The stored value is the resource string for the chosen key, so SetRadioBtnState must
             // compare against the same four resource names to read it back.
             this.xmlIni.GetDataDetailInfo = sv;
-            // Both OK and Cancel close the dialog by disposing it; only OK writes to the settings,
-            // so Cancel leaves them as they were.
-            this.Dispose();
+            // Both OK and Cancel close the dialog; only OK writes to the settings, so Cancel leaves
+            // them as they were.
+            this.Close();
         }
 
         private void GetDetailCancel_button_Click(object sender, System.EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void GetDetailHelp_button_Click(object sender, System.EventArgs e)

@@ -186,7 +186,7 @@ namespace TR5xS {
 
 
         private void close_Button_Click(object sender,EventArgs e) {
-            base.Dispose();
+            base.Close();
         }
 
         private void Help_Button_Click(object sender,EventArgs e) {

@@ -25,7 +25,7 @@ namespace TR5xS {
         }
 
         private void LCDClose_button_Click(object sender,EventArgs e) {
-            base.Dispose();
+            base.Close();
         }
 
         private void LCDHelp_button_Click(object sender,EventArgs e) {

@@ -56,9 +56,9 @@ namespace TR5xS
 
 		private void Cancelbutton_Click(object sender, System.EventArgs e)
 		{
-			// Cancel has no DialogResult, so the form is disposed to close it and
-			// m_RecStartConfirm stays false.
-			this.Dispose();
+			// Cancel has no DialogResult of its own; closing gives Cancel and m_RecStartConfirm stays
+			// false.
+			this.Close();
 		}
 
         #region Windows Form Designer generated code

@@ -183,7 +183,7 @@ namespace TR5xS
                     MyUty.MyMsgBox(message, this);
                 }
                 // The form closes even when no port is listed and nothing was stored.
-                this.Dispose();
+                this.Close();
             }
         }
         #endregion Setting button Click process
@@ -266,7 +266,7 @@ namespace TR5xS
                                     selectMInfo.sUSB.SetPriority(cmdState.pKind);
                                     tr50Up.SetUSBPol();
                                 }
-                                this.Dispose();
+                                this.Close();
                             }
                             return 1;
                         }

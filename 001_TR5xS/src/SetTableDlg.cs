@@ -32,8 +32,7 @@ namespace TR5xS
 
         private void CloseButton_Click(object sender, EventArgs e)
         {
-            // Disposing the form closes it and releases its controls.
-            Dispose();
+            Close();
         }
 
         private void InitTableData(CGet5sHeader_Data gH, CGet55iEEPROM_Data rom)
