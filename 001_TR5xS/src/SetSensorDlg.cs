@@ -291,7 +291,7 @@ namespace TR5xS
 		/// </summary>
 		private void Closebutton_Click(object sender, System.EventArgs e)
 		{
-			Dispose();
+			Close();
 		}
 
 		/// <summary>
