@@ -143,6 +143,9 @@ namespace TR5xS
                 }
                 _ulimit = ToRawLimit(u);
                 _llimit = ToRawLimit(l);
+                // 詳細設定を反映する記録開始は、記録開始情報の上下限値を送る
+                SetDataInfo.GetInstance().UTempr_RecSt = _ulimit;
+                SetDataInfo.GetInstance().LTempr_RecSt = _llimit;
             }
             DialogResult = DialogResult.OK;
         }
