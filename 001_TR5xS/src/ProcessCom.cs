@@ -337,7 +337,7 @@ namespace TR5xS
             if (mk != ComMachineKind.NoCode)
             {
                 // TR5xS.exe is expected in the same folder as this assembly.
-                string appDir = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + @"\TR5xS.exe";
+                string appDir = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName), "TR5xS.exe");
                 Worker worker1 = new Worker();
                 //'機種表示の別分け
                 worker1.SetStartWindowsData(appDir, machineName);
