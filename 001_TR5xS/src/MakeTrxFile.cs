@@ -53,12 +53,13 @@ namespace TR5xS
                                                 MyResources.GetString("PV5_FILE_DISCRIPT_STR"), GraphExt.ExtFlag.MGraphFlag));
         }
         /// <summary>
-        /// Unlike the TRX writer, this one takes the path as a char array.
+        /// Unlike the TRX writer, this one takes the path as a char array, which the marshaller
+        /// passes without a terminating NUL; the array carries its own (so do PVX and RP7).
         /// </summary>
         public override bool SaveFile(string f, GetDataInfo gInfo)
         {
             //バッファから「.PV5ファイル」を出力
-            return DllWrapper.CFilePv5_CS1.SavePV5FileFromBuffer(f.ToCharArray(), gInfo.GetHeaderInfo_RTR5(), gInfo.GetRawDataInfo(), gInfo.m_SetTimeFlag);
+            return DllWrapper.CFilePv5_CS1.SavePV5FileFromBuffer((f + "\0").ToCharArray(), gInfo.GetHeaderInfo_RTR5(), gInfo.GetRawDataInfo(), gInfo.m_SetTimeFlag);
         }
         public override bool OpenGraph(string f)
         {
@@ -115,7 +116,7 @@ namespace TR5xS
         public override bool SaveFile(string f, GetDataInfo gInfo)
         {
             //バッファから「.PVXファイル」を出力
-            return DllWrapper.CFilePv5_CS1.SavePV5FileFromBufferWithScaleData(f.ToCharArray(), gInfo.GetHeaderInfo_RTR5(), gInfo.GetRawDataInfo(), gInfo.m_SetTimeFlag,
+            return DllWrapper.CFilePv5_CS1.SavePV5FileFromBufferWithScaleData((f + "\0").ToCharArray(), gInfo.GetHeaderInfo_RTR5(), gInfo.GetRawDataInfo(), gInfo.m_SetTimeFlag,
                                                         _scaleSettings.UnitData, (short)_slope, (byte)_slopept_pos, (short)_offset, (byte)_offsetpt_pos);
         }
         public override bool OpenGraph(string f)
@@ -170,7 +171,7 @@ namespace TR5xS
             //バッファから「.RP7ファイル」を出力
             RVR52EventData er = RVR52EventData.GetInstance();
 
-            return DllWrapper.CFileRp7_CS1.SaveRp7FileFromBuffer(f.ToCharArray(), gInfo.GetHeaderInfo_RTR5(),
+            return DllWrapper.CFileRp7_CS1.SaveRp7FileFromBuffer((f + "\0").ToCharArray(), gInfo.GetHeaderInfo_RTR5(),
                 er.EventRecStTime_prp, er.EventDataCount_prp, gInfo.GetRawDataInfo()
                 );
         }

@@ -335,7 +335,9 @@ namespace Td5xFibCom_CS.dll.Td5xCom
                 case "GetR5RecStart":      // upper limit before lower; srFlag is the RTR52PT sensor
                     if (!r5) break;
                     s.ChType2 = B(2);
-                    s.ChType1 = B(3);
+                    // Only an RVR's channel type is chosen at the start; an RTR's is fixed (the
+                    // program sends 0, RecStartBase.GetChType1_FromCnt).
+                    s.ChType1 = m.Ch1 == 86 ? B(3) : m.Ch1;
                     s.Unit = B(6);
                     s.UTempr = W(7);
                     s.LTempr = W(8);
@@ -562,7 +564,10 @@ namespace Td5xFibCom_CS.dll.Td5xCom
             long k0 = Held(now, out int n);
             all = (ushort)(n * Size);
             count = want == 0 ? all : Math.Min(want, all);
-            fromEnd = n == 0 ? 0 : (uint)(now - (s.RecFirst + (k0 + n - 1) * s.Interval));
+            // An event logger counts from its start, the base of its event times
+            // (RVR52EventData.SetEventRecStartTime, GetEventRecStartTime_Manual).
+            fromEnd = n == 0 ? 0 : (uint)(now - (s.ChType1 == 0x45 ? s.RecFirst
+                : s.RecFirst + (k0 + n - 1) * s.Interval));
             s.SnapTime = now;
             s.SnapBytes = count;
             s.LastError = n > 0 ? 0 : Old ? NoDataTR5 : NoDataRTR5;

@@ -12,7 +12,10 @@
  *                                       uint8 offset point
  *                             RP7:      uint32 event start time, int32 event count
  *   uint32   count;           number of data bytes that follow (the header's ByteCount)
- *   uint8    data[count];     the raw recorded bytes
+ *   uint8    data[count];     the raw recorded bytes: the first count bytes of rwData, or with
+ *                             setTimeFlag the count bytes that end at the header's AllByteCount
+ *                             (the program then hands over the whole memory and a ByteCount cut
+ *                             to the time asked for, GetDataInfo.SetHeaderInfoImp)
  *
  * The program builds Windows paths; as MONO_IOMAP does for managed code, '\\' becomes '/'.
  * Each returns 1 (true) when the file was written, 0 when it could not be.
@@ -78,9 +81,13 @@ static FILE *Begin(const char *filename, const char *tag, const R5HEADERTYPE *hd
     return fp;
 }
 
-static int End(FILE *fp, const R5HEADERTYPE *hd, const uint8_t *rwData)
+static int End(FILE *fp, const R5HEADERTYPE *hd, const uint8_t *rwData, int setTimeFlag)
 {
     uint32_t count = rwData ? hd->ByteCount : 0;
+    if (rwData && setTimeFlag && hd->AllByteCount > hd->ByteCount)
+    {
+        rwData += hd->AllByteCount - hd->ByteCount;
+    }
     int ok = fwrite(&count, sizeof(count), 1, fp) == 1
         && fwrite(rwData ? rwData : (const uint8_t *)"", 1, count, fp) == count;
     return (fclose(fp) == 0) && ok;
@@ -94,7 +101,7 @@ int SaveTrxFileFromBuffer(const char *filename, R5HEADERTYPE *hdData, uint8_t *r
         return 0;
     }
     fwrite(&setTimeFlag, sizeof(setTimeFlag), 1, fp);
-    return End(fp, hdData, rwData);
+    return End(fp, hdData, rwData, setTimeFlag);
 }
 
 int SavePV5FileFromBuffer(const char *filename, R5HEADERTYPE *hdData, uint8_t *rwData, int setTimeFlag)
@@ -105,7 +112,7 @@ int SavePV5FileFromBuffer(const char *filename, R5HEADERTYPE *hdData, uint8_t *r
         return 0;
     }
     fwrite(&setTimeFlag, sizeof(setTimeFlag), 1, fp);
-    return End(fp, hdData, rwData);
+    return End(fp, hdData, rwData, setTimeFlag);
 }
 
 int SavePV5FileFromBufferWithScaleData(const char *filename, R5HEADERTYPE *hdData, uint8_t *rwData,
@@ -128,7 +135,7 @@ int SavePV5FileFromBufferWithScaleData(const char *filename, R5HEADERTYPE *hdDat
     fwrite(&ptpos_slope, 1, 1, fp);
     fwrite(&offset, sizeof(offset), 1, fp);
     fwrite(&ptpos_offset, 1, 1, fp);
-    return End(fp, hdData, rwData);
+    return End(fp, hdData, rwData, setTimeFlag);
 }
 
 int SaveRp7FileFromBuffer(const char *filename, R5HEADERTYPE *hdData, uint32_t RecStartTime, int DataCount,
@@ -141,5 +148,5 @@ int SaveRp7FileFromBuffer(const char *filename, R5HEADERTYPE *hdData, uint32_t R
     }
     fwrite(&RecStartTime, sizeof(RecStartTime), 1, fp);
     fwrite(&DataCount, sizeof(DataCount), 1, fp);
-    return End(fp, hdData, rwData);
+    return End(fp, hdData, rwData, 0);
 }
