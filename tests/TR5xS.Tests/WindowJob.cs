@@ -25,7 +25,8 @@ namespace TR5xS.Tests
         /// <summary>What the next message boxes are answered with.</summary>
         protected DialogResult Answer = DialogResult.OK;
 
-        /// <summary>Called once for each dialog (not a message box) that opens; it must close it.</summary>
+        /// <summary>Called once for each dialog (not a message box) that opens; it must close it.
+        /// What it throws closes the dialog and is thrown again by Run.</summary>
         protected Action<Form> OnDialog = f => f.Close();
 
         /// <summary>Starts the visible tool for a model name, as Main does.</summary>
@@ -59,6 +60,7 @@ namespace TR5xS.Tests
         protected void Run(Action job, Func<bool> done = null, int timeoutMs = 20000)
         {
             var seen = new HashSet<Form>();
+            Exception failure = null;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -75,7 +77,20 @@ namespace TR5xS.Tests
                     }
                     else
                     {
-                        OnDialog(f);
+                        // Posted, so this tick ends first: the timer does not tick while its handler
+                        // runs, and later ticks answer the message boxes the dialog opens.
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                OnDialog(f);
+                            }
+                            catch (Exception ex)
+                            {
+                                failure = failure ?? ex;
+                                f.Close();
+                            }
+                        }));
                     }
                 }
             };
@@ -94,6 +109,10 @@ namespace TR5xS.Tests
             finally
             {
                 timer.Dispose();
+            }
+            if (failure != null)
+            {
+                throw new InvalidOperationException("OnDialog failed", failure);
             }
         }
 

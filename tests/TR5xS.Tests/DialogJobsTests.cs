@@ -1,0 +1,378 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Td5xFibCom_CS.dll.Td5xCom;
+using Message = TR5xS.Properties.Message;
+using Xunit;
+
+namespace TR5xS.Tests
+{
+    /// <summary>The dialogs of the main window's menus and buttons, each doing its job against the
+    /// simulated logger as a user reaches it.</summary>
+    public class DialogJobsTests : WindowJob
+    {
+        /// <summary>Attaches the logger on the adapter, stores that adapter as the port last used
+        /// (as the port setup would) and starts the window for the model name.</summary>
+        private void StartWith(string port, string logger, string modelName)
+        {
+            Attach(port, logger);
+            Detect((ComPortKind)Enum.Parse(typeof(ComPortKind), port));
+            Start(modelName);
+        }
+
+        private static T Find<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true).Single();
+        }
+
+        private static void Press(Form f, string button)
+        {
+            Find<Button>(f, button).PerformClick();
+        }
+
+        /// <summary>A field of the simulated logger's state file.</summary>
+        private static string Logger(string field)
+        {
+            return File.ReadAllLines(Environment.GetEnvironmentVariable("TD5X_STATE"))
+                .Single(l => l.StartsWith(field + "=")).Substring(field.Length + 1);
+        }
+
+        /// <summary>Job 13: OK stores the chosen action and its folder in the XML ini.</summary>
+        [Fact]
+        public void GetDataDetail_StoresTheAutoFileActionAndFolder()
+        {
+            MakeIniFile_XML ini = MakeIniFile_XML.GetInstance();
+            string oldInfo = ini.GetDataDetailInfo, oldDir = ini.GetDataDetail_AutoFileNameInfo;
+            string dir = Path.GetTempPath().TrimEnd('/');
+            try
+            {
+                Start("TR52S");
+                OnDialog = f =>
+                {
+                    Find<RadioButton>(f, "AutoFileName_radioButton").Checked = true;
+                    // As the folder browser sets it.
+                    Find<TextBox>(f, "AutoFileName_textBox").Text = dir;
+                    Press(f, "SetDetailOK_button");
+                };
+                Run(() => Click("AllSetDetailBtn"));
+
+                Assert.Equal(MyResources.GetString("GetDataInfo_KeyName_AutoFile"), ini.GetDataDetailInfo);
+                Assert.Equal(dir, ini.GetDataDetail_AutoFileNameInfo);
+                Assert.True(Window.Enabled);
+            }
+            finally
+            {
+                ini.GetDataDetailInfo = oldInfo;
+                ini.GetDataDetail_AutoFileNameInfo = oldDir;
+            }
+        }
+
+        /// <summary>Job 14: the dialog shows the logger's alarm time and Clear clears it on the
+        /// logger.</summary>
+        [Fact]
+        public void ArmTime_ShowsTheAlarmTimeAndClearsIt()
+        {
+            Attach("TR50U", "TR52S");
+            Detect(ComPortKind.TR50U);
+            // A recording whose limits (0..5 °C) every sample exceeds, as RecStart_TR5xNew sends it.
+            byte[] time = new CommonUty().gettimet_RecStartTime_Str(DateTime.Now);
+            Assert.True(new Com_Wrapper(ComPortKind.TR50U).Get5sRecStartSet_FibCom(1, "", time, 13, 0, 0, 0x00, 0,
+                1, 1000, 1050, 1, 10, 0, 0));
+            DateTime recorded = DateTime.Now;
+            Start("TR52S");
+            Thread.Sleep(Math.Max(0, 1100 - (int)(DateTime.Now - recorded).TotalMilliseconds));
+
+            string shown = null, cleared = null;
+            OnDialog = f =>
+            {
+                shown = Find<TextBox>(f, "ArmTimeTextBox").Text;
+                Press(f, "ClearArmTime");
+                cleared = Find<TextBox>(f, "ArmTimeTextBox").Text;
+                Press(f, "CloseBtn");
+            };
+            Run(() => Click("AllWarnTimeBtn"));
+
+            string none = MyResources.GetString("NOARMTIME_TEXT");
+            Assert.NotEqual(none, shown);
+            // The first sample's time, to the second.
+            Assert.Contains(new[] { -1, 0, 1 }, d => shown.EndsWith(" " + recorded.AddSeconds(d).ToLongTimeString()));
+            Assert.Equal(new[] { Message.COM_END }, Messages);
+            Assert.Equal(none, cleared);
+            var data = new CGet5sArmTime_Data();
+            DateTime at = DateTime.MinValue;
+            Assert.True(ArmTimeCom.GetArmTime(ComPortKind.TR50U, ref data, ref at));
+            Assert.Equal(0u, data.armTime);
+        }
+
+        /// <summary>Job 17: with the confirmation switched on (as Shift + right-click on the tabs
+        /// does), Cancel stops the record start; Yes with "do not ask again" starts it and switches
+        /// the confirmation off, so the next start asks nothing.</summary>
+        [Fact]
+        public void RecStartConfirm_AsksBeforeTheStartAndCanBeSwitchedOff()
+        {
+            MakeIniFile_XML ini = MakeIniFile_XML.GetInstance();
+            string old = ini.RecStartConfirm;
+            try
+            {
+                ini.RecStartConfirmSetting(false);
+                StartWith("TR50U", "TR52S", "TR52S");
+                Click("RecStart_Menu_Strip");
+                int asked = 0;
+                OnDialog = f =>
+                {
+                    asked++;
+                    Press(f, "Cancelbutton");
+                };
+                Run(() => Click("AllRecStartBtn"));
+                Assert.Equal(1, asked);
+                Assert.Empty(Messages);
+                Assert.Equal("0", Logger("RecFirst"));
+
+                OnDialog = f =>
+                {
+                    asked++;
+                    Find<CheckBox>(f, "confirmNextCheckBox").Checked = true;
+                    Press(f, "YesButton");
+                };
+                RunUntilMessage(() => Click("AllRecStartBtn"), Message.COM_END);
+                Assert.Equal(2, asked);
+                Assert.NotEqual("0", Logger("RecFirst"));
+                Assert.Equal(MyResources.GetString("RecStartNoConfirmStr"), ini.RecStartConfirm);
+
+                Messages.Clear();
+                RunUntilMessage(() => Click("AllRecStartBtn"), Message.COM_END);
+                Assert.Equal(2, asked);
+            }
+            finally
+            {
+                ini.RecStartConfirm = old;
+            }
+        }
+
+        /// <summary>Job 19 for a TR-55i: Get settings lists what the logger holds in SetTableDlg.</summary>
+        [Fact]
+        public void GetSettingsOfATR55i_ListsTheLoggersSettings()
+        {
+            Attach("TR50U", "TR55i_TC");
+            Detect(ComPortKind.TR50U);
+            // Settings sent to the logger as RecStart_TR55i sends them.
+            RecStartInfo_TR55i_Base sent = ComBaseFunc.CreateStartInfoTR55iData(UnitEnum.TemprCpData);
+            RecStartDetail_TR55i_BaseData d = sent.TR55i_StDetailData;
+            d.recInterval = RecIntervalEnum.tm_2min;
+            d.recStartMode = RecStartModeEnum.RecSokujiStart;
+            d.chName = d.chNameBak = "OVEN-1";
+            Assert.Equal(1, new MyComBase_TR55i(ComPortKind.TR50U).RecStart_TR55i_Base(sent));
+            Start("TR55i");
+            Click("RecStart_Menu_Strip");
+
+            var rows = new List<string>();
+            OnDialog = f =>
+            {
+                rows.AddRange(Find<ListView>(f, "TablelistView").Items.Cast<ListViewItem>()
+                    .Select(i => i.Text + "=" + (i.SubItems.Count > 1 ? i.SubItems[1].Text : "")));
+                Press(f, "CloseButton");
+            };
+            Run(() => Click("AllRecStGetSettingsBtn"));
+
+            Assert.Contains(rows, r => r.EndsWith("=OVEN-1"));
+            Assert.Contains(rows, r => r.EndsWith("=2 min"));
+            Assert.True(Window.Enabled);
+        }
+
+        /// <summary>Job 28 on RS-232C: the dialog lists the COM port that opens, the auto-search
+        /// finds the logger there, stores the port and switches the window to the model found.</summary>
+        [Fact]
+        public void SetComport_AutoSearchOnRS232C_StoresThePortAndSwitchesTheModel()
+        {
+            SelectMachineKind sel = SelectMachineKind.GetInstance();
+            int oldNum = sel.sRS232C.PortNum_prp;
+            try
+            {
+                StartWith("TR50U", "none", "TR52S");
+                Attach("TR50C", "RTR53");
+                Environment.SetEnvironmentVariable("TD5X_COM", "5");
+                string[] listed = null;
+                OnDialog = f =>
+                {
+                    Find<RadioButton>(f, "RS232CRadioButton").Checked = true;
+                    listed = Find<ComboBox>(f, "RS232CComNum_comboBox").Items.Cast<object>()
+                        .Select(o => o.ToString()).ToArray();
+                    Answer = DialogResult.Yes;
+                    Press(f, "AutoFind_button");
+                };
+                Run(() => Click("SetPort_Menu_Strip"));
+
+                Assert.Equal(new[] { "5" }, listed);
+                Assert.Single(Messages);
+                var reg = new RegComportInfo();
+                Assert.Equal(ComKindName.RS232C, reg.GetComkindInfo());
+                Assert.Equal(ComPortKind.TR50C, reg.GetComportInfo_RS232C());
+                Assert.Equal(5, reg.GetPortNum());
+                Assert.Equal(MyResources.GetString("APLNAME_R53_TEXT"), Window.Text);
+                Assert.True(Window.Enabled);
+            }
+            finally
+            {
+                // Back to the TR-50U the other tests attach.
+                sel.sRS232C.PortNum_prp = oldNum;
+                sel.SetInitData(ComPortKind.TR50U, ComMachineKind.TR52S, ComCommandState.RTR5NewCommand);
+            }
+        }
+
+        /// <summary>Job 30: the RTR-53's display choice is sent to the logger.</summary>
+        [Fact]
+        public void LCDDisplay_SendsTheChoiceToTheRTR53()
+        {
+            StartWith("TR50U", "RTR53", "RTR53");
+            OnDialog = f =>
+            {
+                Find<RadioButton>(f, "TemprDisp_RadioButton").Checked = true;
+                Press(f, "LCDSend_button");
+                Press(f, "LCDClose_button");
+            };
+            Run(() => Click("LCDDisplay_Menu_Strip"));
+            Assert.Equal(new[] { Message.COM_END }, Messages);
+            Assert.Equal("1", Logger("Lcd"));
+        }
+
+        /// <summary>Job 31: the RTR-52PT gets the sensor sent, and Receive reads it back into the
+        /// dialog.</summary>
+        [Fact]
+        public void SetSensor_SendsPt1000AndReadsItBack()
+        {
+            StartWith("TR50U", "RTR52PT", "RTR52Pt");
+            bool pt1000 = false;
+            string label = null;
+            OnDialog = f =>
+            {
+                Find<RadioButton>(f, "Pt1000radioButton").Checked = true;
+                Press(f, "Sendbutton");
+                Find<RadioButton>(f, "Pt100RadioButton").Checked = true;
+                Press(f, "Recvbutton");
+                pt1000 = Find<RadioButton>(f, "Pt1000radioButton").Checked;
+                label = Find<Label>(f, "SelectSensorlabel").Text;
+                Press(f, "Closebutton");
+            };
+            Run(() => Click("SensorSet_Menu_Strip"));
+            Assert.Equal(new[] { Message.COM_END, Message.COM_END }, Messages);
+            Assert.True(pt1000);
+            Assert.Equal(MyResources.GetString("SensorPt1000Text"), label);
+            Assert.True(Window.Enabled);
+        }
+
+        /// <summary>Job 32: a TR-52i gets IrDA enabled.</summary>
+        [Fact]
+        public void IrdaSettings_EnablesIrdaOnTheTR52i()
+        {
+            StartWith("TR50U", "TR52i", "TR52i");
+            OnDialog = f =>
+            {
+                Find<RadioButton>(f, "IrdaEnable_radiobutton").Checked = true;
+                Press(f, "SendSetting_button");
+                Press(f, "close_Button");
+            };
+            Run(() => Click("IrdaSet_IToolStripMenuItem"));
+            Assert.Equal(new[] { Message.COM_END }, Messages);
+            var irda = new CGet5iIrDA_Data();
+            Assert.True(new Com_Wrapper(ComPortKind.TR50U).Get5iIrDAEnable_FibCom(irda));
+            Assert.Equal(1, irda.IrdaSetting);
+        }
+
+        /// <summary>Job 34: OK stores the resident flag and the °F unit in the registry and starts
+        /// the TR-7xU resident program.</summary>
+        [Fact]
+        public void AplSettings_StoresTheFlagsAndStartsTheResident()
+        {
+            string[] keys = { MyResources.GetString("Tr5xUTstrRegSubKey"), MyResources.GetString("Tr7xUTsrRegKeyStr") };
+            var saved = keys.ToDictionary(k => k, k =>
+            {
+                using (RegistryKey r = Registry.CurrentUser.OpenSubKey(k))
+                {
+                    return r?.GetValueNames().ToDictionary(n => n, n => r.GetValue(n));
+                }
+            });
+            try
+            {
+                Start("TR52S");
+                OnDialog = f =>
+                {
+                    Find<CheckBox>(f, "ConnectStart_CheckBox").Checked = true;
+                    Find<RadioButton>(f, "FahRadioBtn").Checked = true;
+                    Press(f, "OK_Btn");
+                };
+                Run(() => Click("AplSettings_Menu_Strip"));
+
+                var pro = new ProcessCom();
+                Assert.True(pro.GetCntTaskFlag_5());
+                Assert.False(pro.GetUnitRegKey_5());
+                Assert.True(KillStarted("Tr7xUTsr.exe"));
+            }
+            finally
+            {
+                foreach (var k in saved)
+                {
+                    Registry.CurrentUser.DeleteSubKeyTree(k.Key, false);
+                    if (k.Value != null)
+                    {
+                        using (RegistryKey r = Registry.CurrentUser.CreateSubKey(k.Key))
+                        {
+                            foreach (var v in k.Value)
+                            {
+                                r.SetValue(v.Key, v.Value);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>Job 36: the version dialog shows the version and its OK gives the window back.</summary>
+        [Fact]
+        public void About_ShowsTheVersion()
+        {
+            Start("TR52S");
+            string version = null, title = null;
+            OnDialog = f =>
+            {
+                version = Find<Label>(f, "SoftwareInfolabel").Text;
+                title = f.Text;
+                Press(f, "OKbtn");
+            };
+            Run(() => Click("VerInfo_Menu_Strip"));
+            Assert.Equal("Version 2.50", version);
+            Assert.Equal(Message.VersionDEFText, title);
+            Assert.True(Window.Enabled);
+        }
+
+        /// <summary>Kills the program started from next to TR5xS.exe under that name (under Mono it
+        /// runs as "mono path"); false if it did not start within 5 s.</summary>
+        private static bool KillStarted(string exe)
+        {
+            string cmd = Path.GetDirectoryName(typeof(Form1).Assembly.Location) + "\\" + exe;
+            for (int n = 0; n < 50; n++)
+            {
+                foreach (string dir in Directory.GetDirectories("/proc"))
+                {
+                    try
+                    {
+                        if (File.ReadAllText(dir + "/cmdline").Contains(cmd))
+                        {
+                            Process.GetProcessById(int.Parse(Path.GetFileName(dir))).Kill();
+                            return true;
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                Thread.Sleep(100);
+            }
+            return false;
+        }
+    }
+}
