@@ -88,11 +88,12 @@ namespace TR5xS
 
         /// <summary>
         /// 測定種別 (2:電圧 3:パルス 5:イベント それ以外:温度)
+        /// RVR5以外(温度の機種)は、呼び出し元が既定値2を渡しても温度とする
         /// </summary>
         public void SetUnitData(byte chType)
         {
-            _chType = chType;
-            switch (chType)
+            _chType = ComBaseFunc.IsRVR5Kind(DetailSetKind) ? chType : (byte)0;
+            switch (_chType)
             {
                 case 2:
                     Unit_Label.Text = MyResources.GetString("VUnitText");

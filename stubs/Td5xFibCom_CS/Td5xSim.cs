@@ -129,7 +129,7 @@ namespace Td5xFibCom_CS.dll.Td5xCom
                 s = new State
                 {
                     Model = m.Name, ChType1 = m.Ch1, ChType2 = m.Ch2, Unit = m.Unit, TotalL = m.TotalL,
-                    MCode = Tr55i ? m.Type : (byte)0
+                    MCode = Tr55i ? m.Type : (byte)0, Memo = FactoryMemo()
                 };
             }
         }
@@ -449,6 +449,17 @@ namespace Td5xFibCom_CS.dll.Td5xCom
             }
             ushort code = Tr55i ? m.Detail : m.Code;
             return new byte[] { (byte)code, (byte)(code >> 8), 0 };
+        }
+
+        /// <summary>The adjustment memo a logger leaves the factory with, as AdjustmentDlg reads it:
+        /// slope 1 and offset 0 as words scaled by its weights (TR55i: 8 bytes, slope x4096 for
+        /// voltage, else x16384; others: 4 bytes, slope x1000), then no history records (0xFF).</summary>
+        private byte[] FactoryMemo()
+        {
+            byte[] b = Enumerable.Repeat((byte)0xFF, 64).ToArray();
+            Array.Clear(b, 0, Tr55i ? 8 : 4);
+            Word(b, 0, !Tr55i ? 1000 : m.Name == "TR55i_V" ? 4096 : 16384);
+            return b;
         }
 
         private int Start(ushort interval, byte[] time, byte startMode, byte recMode, uint wait)

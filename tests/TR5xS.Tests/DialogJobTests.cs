@@ -1,0 +1,230 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Td5xFibCom_CS.dll.Td5xCom;
+using Message = TR5xS.Properties.Message;
+using Xunit;
+
+namespace TR5xS.Tests
+{
+    /// <summary>
+    /// The detail, adjustment and scale dialogs (jobs 20, 21, 29, 33), reached from the main window
+    /// as a user reaches them, against the simulated logger.
+    /// </summary>
+    public class DialogJobTests : WindowJob
+    {
+        /// <summary>Job 21, RTR5: the limits set in SetRecStartDetailDlg go out with the next
+        /// record start (RecStart_RTR5).</summary>
+        [Fact]
+        public void RTR51WarningLimits_AreSentByTheNextRecordStart()
+        {
+            RecordStartWithLimits("RTR51", "RTR51");
+            var h = new CGetR5Header_Data();
+            Assert.True(Com().GetR5Header_FibCom(new CSetR5Header_Data(), h, false));
+            Assert.Equal(1250, h.UTempr);     // 25 C as the logger holds it: 1000 + 10 x C
+            Assert.Equal(1050, h.LTempr);     // 5 C
+        }
+
+        /// <summary>Job 21, TR5xS: the same through RecStart_TR5xNew.</summary>
+        [Fact]
+        public void TR52SWarningLimits_AreSentByTheNextRecordStart()
+        {
+            RecordStartWithLimits("TR52S", "TR52S");
+            CGet5sHeader_Data h = Header5s();
+            Assert.Equal(1250, h.UTempr);
+            Assert.Equal(1050, h.LTempr);
+        }
+
+        [Fact]
+        public void WarningLimitsLowerNotBelowUpper_ShowInputError()
+        {
+            Attach("TR50U", "TR52S");
+            Start("TR52S");
+            Click("RecStart_Menu_Strip");
+            OnDialog = f => EndDialog(f, () =>
+            {
+                Get<CheckBox>(f, "DetailSet_CheckBox").Checked = true;
+                Get<TextBox>(f, "ULimit_TextBox").Text = "10";
+                Get<TextBox>(f, "LLimit_TextBox").Text = "10";
+                Get<Button>(f, "OK_Button").PerformClick();
+            });
+            RunUntilMessage(() => Click("AllRecStDetailSettings"), Message.INPUT_ERROR);
+        }
+
+        /// <summary>Job 20: the alarm set in RecStartDetail_TR55i_Form goes out with the next record
+        /// start (job 16).</summary>
+        [Fact]
+        public void TR55iAlarm_IsSentByTheNextRecordStart()
+        {
+            Attach("TR50U", "TR55i_TC");
+            Start("TR55i");
+            Click("RecStart_Menu_Strip");
+            OnDialog = f => EndDialog(f, () => SetAlarm(f, "40", "10"));
+            RunUntilMessage(() => Click("AllRecStDetailSettings"), Message.RECST_SETTING);
+            RunUntilMessage(() => Click("AllRecStartBtn"), Message.COM_END);
+            CGet5sHeader_Data h = Header5s();
+            Assert.NotEqual(0, h.LimitJdg);   // the judgement time: the alarm is on
+            Assert.Equal(1400, h.UTempr);
+            Assert.Equal(1100, h.LTempr);
+        }
+
+        [Fact]
+        public void TR55iAlarmLowerNotBelowUpper_ShowsInputError()
+        {
+            Attach("TR50U", "TR55i_TC");
+            Start("TR55i");
+            Click("RecStart_Menu_Strip");
+            OnDialog = f => EndDialog(f, () => SetAlarm(f, "10", "40"));
+            RunUntilMessage(() => Click("AllRecStDetailSettings"), Message.INPUT_ERROR);
+            Assert.DoesNotContain(Message.RECST_SETTING, Messages);
+        }
+
+        /// <summary>Job 29: a one-point adjustment is written to the logger's memo and the dialog
+        /// shows it in its history when opened again.</summary>
+        [Fact]
+        public void Adjustment_IsWrittenToTheLoggerAndReadBack()
+        {
+            Attach("TR50U", "TR52S");
+            Start("TR52S");
+            Answer = DialogResult.Yes;
+            OnDialog = f => EndDialog(f, () => Adjust(f, "20", "20.5"));
+            RunUntilMessage(() => Click("Adjustment_Menu_Strip"), Message.COM_END);
+            var memo = new byte[64];
+            Assert.True(Com().MemoRead_FibCom(memo));
+            Assert.Equal(1000, BitConverter.ToUInt16(memo, 0));     // slope 1 (x1000)
+            Assert.Equal(500, BitConverter.ToInt16(memo, 2));       // offset +0.5 (x1000)
+            Assert.Equal(1, memo[8]);                               // first history entry: one point
+
+            string[] hist = null;
+            OnDialog = f =>
+            {
+                hist = Get<ListView>(f, "HistlistView").Items.Cast<ListViewItem>()
+                    .Select(i => i.SubItems[2].Text).ToArray();
+                f.Close();
+            };
+            Run(() => Click("Adjustment_Menu_Strip"));
+            Assert.Equal(new[] { "20.0 -> 20.5" }, hist);
+        }
+
+        [Fact]
+        public void AdjustmentNotNumeric_ShowsInputError()
+        {
+            Attach("TR50U", "TR52S");
+            Start("TR52S");
+            OnDialog = f => EndDialog(f, () => Adjust(f, "20", "x"));
+            RunUntilMessage(() => Click("Adjustment_Menu_Strip"), Message.INPUT_ERROR);
+        }
+
+        /// <summary>Job 33: slope, offset and unit are written to the TR-55i's memo, and a new
+        /// window reads them back into the dialog.</summary>
+        [Fact]
+        public void Scale_IsWrittenToTheLoggerAndReadBack()
+        {
+            Attach("TR50U", "TR55i_A");
+            Start("TR55i");
+            OnDialog = f => EndDialog(f, () => SetScale(f, "2.5", "-10", "kPa"));
+            RunUntilMessage(() => Click("ChgScale_CToolStripMenuItem"), Message.COM_END);
+            var memo = new byte[64];
+            Assert.True(Com().Get55iAplMemoAll_FibCom(memo));
+            Assert.Equal("2.5\n-10\n5\nkPa\n", Encoding.ASCII.GetString(memo).TrimEnd('\0'));
+
+            Window.Dispose();
+            Start("TR55i");
+            string read = null;
+            OnDialog = f =>
+            {
+                read = string.Join(" ", new[] { "Slope_TextBox", "Offset_TextBox", "Unit_ComboBox" }
+                    .Select(n => Get<Control>(f, n).Text));
+                f.Close();
+            };
+            Run(() => Click("ChgScale_CToolStripMenuItem"));
+            Assert.Equal("2.5 -10 kPa", read);
+        }
+
+        [Fact]
+        public void ScaleWithoutUnit_ShowsScaleUnitError()
+        {
+            Attach("TR50U", "TR55i_A");
+            Start("TR55i");
+            OnDialog = f => EndDialog(f, () => SetScale(f, "2.5", "-10", ""));
+            RunUntilMessage(() => Click("ChgScale_CToolStripMenuItem"), Message.ScaleUnitError);
+        }
+
+        /// <summary>Sets limits 25/5 in the detail dialog, then starts a recording.</summary>
+        private void RecordStartWithLimits(string model, string logger)
+        {
+            Attach("TR50U", logger);
+            Start(model);
+            Click("RecStart_Menu_Strip");
+            OnDialog = f => EndDialog(f, () =>
+            {
+                Get<CheckBox>(f, "DetailSet_CheckBox").Checked = true;
+                Get<TextBox>(f, "ULimit_TextBox").Text = "25";
+                Get<TextBox>(f, "LLimit_TextBox").Text = "5";
+                Get<Button>(f, "OK_Button").PerformClick();
+            });
+            Run(() => Click("AllRecStDetailSettings"));
+            RunUntilMessage(() => Click("AllRecStartBtn"), Message.COM_END);
+        }
+
+        private static void SetAlarm(Form f, string upper, string lower)
+        {
+            Get<RadioButton>(f, "WarningMonitorONTempr_RadioButton").Checked = true;
+            Get<TextBox>(f, "HLimitTempr_TextBox").Text = upper;
+            Get<TextBox>(f, "LLimitTempr_TextBox").Text = lower;
+            Get<Button>(f, "Apply_Button").PerformClick();
+        }
+
+        private static void Adjust(Form f, string before, string after)
+        {
+            Get<TextBox>(f, "AdjData1_Before").Text = before;
+            Get<TextBox>(f, "AdjData1_After").Text = after;
+            Get<Button>(f, "SendDataBtn").PerformClick();
+        }
+
+        private static void SetScale(Form f, string slope, string offset, string unit)
+        {
+            Get<Control>(f, "Unit_ComboBox").Text = unit;
+            Get<TextBox>(f, "Slope_TextBox").Text = slope;
+            Get<TextBox>(f, "Offset_TextBox").Text = offset;
+            Get<Button>(f, "OKbutton").PerformClick();
+        }
+
+        /// <summary>Drives a dialog, then closes it unless its own button already did. It runs from
+        /// the dialog's own loop, after OnDialog returns: Mono does not tick a timer again while its
+        /// tick runs, so the message boxes the dialog opens are answered only then.</summary>
+        private static void EndDialog(Form f, Action drive)
+        {
+            f.BeginInvoke((Action)(() =>
+            {
+                drive();
+                if (f.DialogResult == DialogResult.None)
+                {
+                    f.Close();
+                }
+            }));
+        }
+
+        /// <summary>A dialog's control by name; SetRecStartDetailDlg's controls, laid out in code,
+        /// have no names and are found by their field.</summary>
+        private static T Get<T>(Form f, string name) where T : Control
+        {
+            return f.Controls.Find(name, true).FirstOrDefault() as T ?? (T)f.GetType()
+                .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        }
+
+        private Com_Wrapper Com()
+        {
+            return new Com_Wrapper(Window.selectMInfo.sComPortKind_prp);
+        }
+
+        private CGet5sHeader_Data Header5s()
+        {
+            var h = new CGet5sHeader_Data();
+            Assert.True(Com().Get5sHeader_FibCom(new CSet5sHeader_Data(), h, false));
+            return h;
+        }
+    }
+}
