@@ -13,7 +13,7 @@ namespace TR5xS.Tests
     /// The detail, adjustment and scale dialogs (jobs 20, 21, 29, 33), reached from the main window
     /// as a user reaches them, against the simulated logger.
     /// </summary>
-    public class DialogJobTests : WindowJob
+    public class DetailDialogJobTests : WindowJob
     {
         /// <summary>Job 21, RTR5: the limits set in SetRecStartDetailDlg go out with the next
         /// record start (RecStart_RTR5).</summary>
@@ -192,19 +192,14 @@ namespace TR5xS.Tests
             Get<Button>(f, "OKbutton").PerformClick();
         }
 
-        /// <summary>Drives a dialog, then closes it unless its own button already did. It runs from
-        /// the dialog's own loop, after OnDialog returns: Mono does not tick a timer again while its
-        /// tick runs, so the message boxes the dialog opens are answered only then.</summary>
+        /// <summary>Drives a dialog, then closes it unless its own button already did.</summary>
         private static void EndDialog(Form f, Action drive)
         {
-            f.BeginInvoke((Action)(() =>
+            drive();
+            if (f.DialogResult == DialogResult.None)
             {
-                drive();
-                if (f.DialogResult == DialogResult.None)
-                {
-                    f.Close();
-                }
-            }));
+                f.Close();
+            }
         }
 
         /// <summary>A dialog's control by name; SetRecStartDetailDlg's controls, laid out in code,
