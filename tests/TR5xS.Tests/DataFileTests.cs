@@ -10,7 +10,7 @@ namespace TR5xS.Tests
     public class DataFileTests : WindowJob
     {
         /// <summary>Job 10 through the main window: a 1 s TR-52S recording on a TR-50U, started and
-        /// stopped there; Get Data then writes (auto file name, job 13) a .TRX whose data bytes are
+        /// stopped (job 18) there; Get Data then writes (auto file name, job 13) a .TRX whose data bytes are
         /// the samples the logger hands out.</summary>
         [Fact]
         public void GetData_WritesTheLoggersSamplesToTheDataFile()
@@ -47,6 +47,12 @@ namespace TR5xS.Tests
                 byte[] file = File.ReadAllBytes(Directory.GetFiles(dir, "*.trx").Single());
                 Assert.Equal(header.ByteCount, BitConverter.ToInt32(file, 128));
                 Assert.Equal(raw.rawData.Take(header.ByteCount), file.Skip(132));
+
+                // Job 18: the stopped logger records nothing more.
+                Thread.Sleep(1100);
+                var after = new CGet5sHeader_Data();
+                Assert.True(com.Get5sHeader_FibCom(new CSet5sHeader_Data(), after, false));
+                Assert.Equal(header.AllByteCount, after.AllByteCount);
             }
             finally
             {
