@@ -1,27 +1,36 @@
+using System;
+using System.Globalization;
 using System.Reflection;
 using System.Resources;
+using System.Windows.Forms;
 using TR5xS;
 using Xunit;
 
 namespace TR5xS.Tests
 {
-    public class MainWindowTests
+    public class MainWindowTests : WindowJob
     {
+        private static string Res(string key)
+        {
+            return new ResourceManager("TR5xS.Properties.Resources", typeof(Form1).Assembly).GetString(key);
+        }
+
         [Fact]
         public void StartedWithModelName_WindowCarriesThatFamilysTitle()
         {
-            // As Main does for a model-name argument: keep the arguments, MessageIDCount 1000, then
-            // show the form (Application.Run would), which runs Form1_Load.
-            typeof(Form1).GetField("m_cmd_args", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, new[] { "RVR52" });
-            Form1.MessageIDCount = 1000;
-            string title = new ResourceManager("TR5xS.Properties.Resources", typeof(Form1).Assembly)
-                .GetString("APLNAME_RV52_TEXT");
-            using (Form1 f = new Form1())
-            {
-                f.Show();
-                Assert.Equal(title, f.Text);
-            }
+            Start("RVR52");
+            Assert.Equal(Res("APLNAME_RV52_TEXT"), Window.Text);
+        }
+
+        /// <summary>Job 6: message 0x1402 switches the window to the model it carries.</summary>
+        [Fact]
+        public void ModelMessage_SwitchesTheWindowToThatModel()
+        {
+            Start("TR52S");
+            Message m = Message.Create(Window.Handle, 0x1402, (IntPtr)(int)ComMachineKind.RTR53, IntPtr.Zero);
+            typeof(Form1).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Window, new object[] { m });
+            Assert.Equal(Res("APLNAME_R53_TEXT"), Window.Text);
         }
 
         /// <summary>Job 23: the old-series model combo selects the model and its interval list
@@ -29,19 +38,29 @@ namespace TR5xS.Tests
         [Fact]
         public void OldSeriesModelCombo_SelectsTheModelAndItsIntervals()
         {
-            typeof(Form1).GetField("m_cmd_args", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, new[] { "TR51" });
-            Form1.MessageIDCount = 1000;
-            using (Form1 f = new Form1())
-            {
-                f.Show();
-                f.MachineName_ComboBox.SelectedIndex = 2;
-                Assert.Equal(ComMachineKind.TR52, f.selectMInfo.sComMachineKind_prp);
-                Assert.Equal(15, f.RecIntvlComboBox.Items.Count);
-                f.MachineName_ComboBox.SelectedIndex = 0;
-                Assert.Equal(ComMachineKind.TR51, f.selectMInfo.sComMachineKind_prp);
-                Assert.Equal(8, f.RecIntvlComboBox.Items.Count);
-            }
+            Start("TR51");
+            Window.MachineName_ComboBox.SelectedIndex = 2;
+            Assert.Equal(ComMachineKind.TR52, Window.selectMInfo.sComMachineKind_prp);
+            Assert.Equal(15, Window.RecIntvlComboBox.Items.Count);
+            Window.MachineName_ComboBox.SelectedIndex = 0;
+            Assert.Equal(ComMachineKind.TR51, Window.selectMInfo.sComMachineKind_prp);
+            Assert.Equal(8, Window.RecIntvlComboBox.Items.Count);
+        }
+
+        /// <summary>Job 24: the clock shows now and, for a one-time recording, the time of the
+        /// 16000th reading.</summary>
+        [Fact]
+        public void Clock_ShowsNowAndTheOneTimeEnd()
+        {
+            Start("TR52S");
+            Window.OneTimeRadioBtn.Checked = true;
+            Window.RecIntvlComboBox.SelectedItem = "10min.";
+            DateTime until = DateTime.Now.AddSeconds(1.5);
+            Run(() => { }, () => DateTime.Now > until);
+            DateTime now = DateTime.Parse(Window.NowTime1TextBox.Text + " " + Window.NowTime2TextBox.Text, CultureInfo.InvariantCulture);
+            DateTime end = DateTime.Parse(Window.EndTime1TextBox.Text + " " + Window.EndTime2TextBox.Text, CultureInfo.InvariantCulture);
+            Assert.InRange((DateTime.Now - now).TotalSeconds, -1, 3);
+            Assert.InRange((end - now).TotalSeconds - 15999 * 600.0, -1, 1);
         }
     }
 }
