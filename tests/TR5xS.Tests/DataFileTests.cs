@@ -35,11 +35,9 @@ namespace TR5xS.Tests
                 Click("GetRecData_Menu_Strip");
                 RunUntilMessage(() => Click("AllGetDataBtn"), Properties.Message.COM_END);
 
-                var com = new Com_Wrapper(ComPortKind.TR50U);
-                var header = new CGet5sHeader_Data();
-                Assert.True(com.Get5sHeader_FibCom(new CSet5sHeader_Data(), header, false));
+                CGet5sHeader_Data header = Header5s();
                 var raw = new CGet5sRawData_Data();
-                Assert.True(com.Get5sRawData_FibCom(new CSet5sRawData_Data { DataByteCount = header.ByteCount },
+                Assert.True(Com().Get5sRawData_FibCom(new CSet5sRawData_Data { DataByteCount = header.ByteCount },
                     raw, false, false));
                 Assert.True(header.ByteCount >= 4);
 
@@ -50,9 +48,7 @@ namespace TR5xS.Tests
 
                 // Job 18: the stopped logger records nothing more.
                 Thread.Sleep(1100);
-                var after = new CGet5sHeader_Data();
-                Assert.True(com.Get5sHeader_FibCom(new CSet5sHeader_Data(), after, false));
-                Assert.Equal(header.AllByteCount, after.AllByteCount);
+                Assert.Equal(header.AllByteCount, Header5s().AllByteCount);
             }
             finally
             {

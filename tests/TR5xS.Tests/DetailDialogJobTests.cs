@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Td5xFibCom_CS.dll.Td5xCom;
@@ -45,10 +44,10 @@ namespace TR5xS.Tests
             Click("RecStart_Menu_Strip");
             OnDialog = f => EndDialog(f, () =>
             {
-                Get<CheckBox>(f, "DetailSet_CheckBox").Checked = true;
-                Get<TextBox>(f, "ULimit_TextBox").Text = "10";
-                Get<TextBox>(f, "LLimit_TextBox").Text = "10";
-                Get<Button>(f, "OK_Button").PerformClick();
+                Find<CheckBox>(f, "DetailSet_CheckBox").Checked = true;
+                Find<TextBox>(f, "ULimit_TextBox").Text = "10";
+                Find<TextBox>(f, "LLimit_TextBox").Text = "10";
+                Find<Button>(f, "OK_Button").PerformClick();
             });
             RunUntilMessage(() => Click("AllRecStDetailSettings"), Message.INPUT_ERROR);
         }
@@ -100,7 +99,7 @@ namespace TR5xS.Tests
             string[] hist = null;
             OnDialog = f =>
             {
-                hist = Get<ListView>(f, "HistlistView").Items.Cast<ListViewItem>()
+                hist = Find<ListView>(f, "HistlistView").Items.Cast<ListViewItem>()
                     .Select(i => i.SubItems[2].Text).ToArray();
                 f.Close();
             };
@@ -136,7 +135,7 @@ namespace TR5xS.Tests
             OnDialog = f =>
             {
                 read = string.Join(" ", new[] { "Slope_TextBox", "Offset_TextBox", "Unit_ComboBox" }
-                    .Select(n => Get<Control>(f, n).Text));
+                    .Select(n => Find<Control>(f, n).Text));
                 f.Close();
             };
             Run(() => Click("ChgScale_CToolStripMenuItem"));
@@ -160,10 +159,10 @@ namespace TR5xS.Tests
             Click("RecStart_Menu_Strip");
             OnDialog = f => EndDialog(f, () =>
             {
-                Get<CheckBox>(f, "DetailSet_CheckBox").Checked = true;
-                Get<TextBox>(f, "ULimit_TextBox").Text = "25";
-                Get<TextBox>(f, "LLimit_TextBox").Text = "5";
-                Get<Button>(f, "OK_Button").PerformClick();
+                Find<CheckBox>(f, "DetailSet_CheckBox").Checked = true;
+                Find<TextBox>(f, "ULimit_TextBox").Text = "25";
+                Find<TextBox>(f, "LLimit_TextBox").Text = "5";
+                Find<Button>(f, "OK_Button").PerformClick();
             });
             Run(() => Click("AllRecStDetailSettings"));
             RunUntilMessage(() => Click("AllRecStartBtn"), Message.COM_END);
@@ -171,25 +170,25 @@ namespace TR5xS.Tests
 
         private static void SetAlarm(Form f, string upper, string lower)
         {
-            Get<RadioButton>(f, "WarningMonitorONTempr_RadioButton").Checked = true;
-            Get<TextBox>(f, "HLimitTempr_TextBox").Text = upper;
-            Get<TextBox>(f, "LLimitTempr_TextBox").Text = lower;
-            Get<Button>(f, "Apply_Button").PerformClick();
+            Find<RadioButton>(f, "WarningMonitorONTempr_RadioButton").Checked = true;
+            Find<TextBox>(f, "HLimitTempr_TextBox").Text = upper;
+            Find<TextBox>(f, "LLimitTempr_TextBox").Text = lower;
+            Find<Button>(f, "Apply_Button").PerformClick();
         }
 
         private static void Adjust(Form f, string before, string after)
         {
-            Get<TextBox>(f, "AdjData1_Before").Text = before;
-            Get<TextBox>(f, "AdjData1_After").Text = after;
-            Get<Button>(f, "SendDataBtn").PerformClick();
+            Find<TextBox>(f, "AdjData1_Before").Text = before;
+            Find<TextBox>(f, "AdjData1_After").Text = after;
+            Find<Button>(f, "SendDataBtn").PerformClick();
         }
 
         private static void SetScale(Form f, string slope, string offset, string unit)
         {
-            Get<Control>(f, "Unit_ComboBox").Text = unit;
-            Get<TextBox>(f, "Slope_TextBox").Text = slope;
-            Get<TextBox>(f, "Offset_TextBox").Text = offset;
-            Get<Button>(f, "OKbutton").PerformClick();
+            Find<Control>(f, "Unit_ComboBox").Text = unit;
+            Find<TextBox>(f, "Slope_TextBox").Text = slope;
+            Find<TextBox>(f, "Offset_TextBox").Text = offset;
+            Find<Button>(f, "OKbutton").PerformClick();
         }
 
         /// <summary>Drives a dialog, then closes it unless its own button already did.</summary>
@@ -200,26 +199,6 @@ namespace TR5xS.Tests
             {
                 f.Close();
             }
-        }
-
-        /// <summary>A dialog's control by name; SetRecStartDetailDlg's controls, laid out in code,
-        /// have no names and are found by their field.</summary>
-        private static T Get<T>(Form f, string name) where T : Control
-        {
-            return f.Controls.Find(name, true).FirstOrDefault() as T ?? (T)f.GetType()
-                .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-        }
-
-        private Com_Wrapper Com()
-        {
-            return new Com_Wrapper(Window.selectMInfo.sComPortKind_prp);
-        }
-
-        private CGet5sHeader_Data Header5s()
-        {
-            var h = new CGet5sHeader_Data();
-            Assert.True(Com().Get5sHeader_FibCom(new CSet5sHeader_Data(), h, false));
-            return h;
         }
     }
 }

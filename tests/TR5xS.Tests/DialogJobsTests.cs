@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -23,11 +22,6 @@ namespace TR5xS.Tests
             Attach(port, logger);
             Detect((ComPortKind)Enum.Parse(typeof(ComPortKind), port));
             Start(modelName);
-        }
-
-        private static T Find<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true).Single();
         }
 
         private static void Press(Form f, string button)
@@ -310,7 +304,7 @@ namespace TR5xS.Tests
                 var pro = new ProcessCom();
                 Assert.True(pro.GetCntTaskFlag_5());
                 Assert.False(pro.GetUnitRegKey_5());
-                Assert.True(KillStarted("Tr7xUTsr.exe"));
+                Assert.True(KillStarted(ExeDir + "\\Tr7xUTsr.exe"));
             }
             finally
             {
@@ -347,32 +341,6 @@ namespace TR5xS.Tests
             Assert.Equal("Version 2.50", version);
             Assert.Equal(Message.VersionDEFText, title);
             Assert.True(Window.Enabled);
-        }
-
-        /// <summary>Kills the program started from next to TR5xS.exe under that name (under Mono it
-        /// runs as "mono path"); false if it did not start within 5 s.</summary>
-        private static bool KillStarted(string exe)
-        {
-            string cmd = Path.GetDirectoryName(typeof(Form1).Assembly.Location) + "\\" + exe;
-            for (int n = 0; n < 50; n++)
-            {
-                foreach (string dir in Directory.GetDirectories("/proc"))
-                {
-                    try
-                    {
-                        if (File.ReadAllText(dir + "/cmdline").Contains(cmd))
-                        {
-                            Process.GetProcessById(int.Parse(Path.GetFileName(dir))).Kill();
-                            return true;
-                        }
-                    }
-                    catch (Exception)
-                    {
-                    }
-                }
-                Thread.Sleep(100);
-            }
-            return false;
         }
     }
 }

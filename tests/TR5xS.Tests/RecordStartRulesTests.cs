@@ -8,13 +8,6 @@ namespace TR5xS.Tests
     /// <summary>The input checks of a record start (job 16): nothing is sent to the logger.</summary>
     public class RecordStartRulesTests : WindowJob
     {
-        private CGet5sHeader_Data Header()
-        {
-            var h = new CGet5sHeader_Data();
-            Assert.True(new Com_Wrapper(ComPortKind.TR50U).Get5sHeader_FibCom(new CSet5sHeader_Data(), h, false));
-            return h;
-        }
-
         /// <summary>Full-width characters count twice: 4 of them and one more character exceed 8.</summary>
         [Fact]
         public void ChannelNameOverEightWidths_ShowsChNameErrorAndSendsNothing()
@@ -26,7 +19,7 @@ namespace TR5xS.Tests
             Window.ChNameTextBox.Text = "温度計測A";
             RunUntilMessage(() => Click("AllRecStartBtn"), Message.INPUT_ERROR);
             Assert.Equal(new[] { Message.CHNAME_ERROR, Message.INPUT_ERROR }, Messages);
-            Assert.Equal(0, Header().RecStartTime[0]);
+            Assert.Equal(0, Header5s().RecStartTime[0]);
         }
 
         [Fact]
@@ -38,7 +31,7 @@ namespace TR5xS.Tests
             Window.YoyakuRadioBtn.Checked = true;
             Window.StTime_Date.Value = DateTime.Now.AddMinutes(-5);
             RunUntilMessage(() => Click("AllRecStartBtn"), Message.INPUT_ERROR);
-            Assert.Equal(0, Header().RecStartTime[0]);
+            Assert.Equal(0, Header5s().RecStartTime[0]);
         }
     }
 }

@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Td5xFibCom_CS.dll.Td5xCom;
 using Xunit;
 
 namespace TR5xS.Tests
@@ -11,7 +14,7 @@ namespace TR5xS.Tests
     /// <summary>
     /// Base of the tests that use the main window as Main starts it, with the simulated device.
     /// While a job runs, each window that opens over it (message box or dialog) is handed to
-    /// OnModal from a timer that ticks in its modal loop; message-box texts are kept in Messages.
+    /// OnDialog from a timer that ticks in its modal loop; message-box texts are kept in Messages.
     /// </summary>
     public abstract class WindowJob : AttachedDevice
     {
@@ -121,6 +124,56 @@ namespace TR5xS.Tests
         {
             Run(job, () => Messages.Contains(message));
             Assert.Contains(message, Messages);
+        }
+
+        /// <summary>The folder of TR5xS.exe, where the programs it starts sit.</summary>
+        protected static readonly string ExeDir = Path.GetDirectoryName(typeof(Form1).Assembly.Location);
+
+        /// <summary>A dialog's control by name; SetRecStartDetailDlg's controls, laid out in code,
+        /// have no names and are found by their field.</summary>
+        protected static T Find<T>(Form f, string name) where T : Control
+        {
+            return f.Controls.Find(name, true).SingleOrDefault() as T ?? (T)f.GetType()
+                .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        }
+
+        /// <summary>The adapter the window uses, as the program talks to it.</summary>
+        private protected Com_Wrapper Com()
+        {
+            return new Com_Wrapper(Window.selectMInfo.sComPortKind_prp);
+        }
+
+        /// <summary>The TR5xS-series header the logger now holds.</summary>
+        protected CGet5sHeader_Data Header5s()
+        {
+            var h = new CGet5sHeader_Data();
+            Assert.True(Com().Get5sHeader_FibCom(new CSet5sHeader_Data(), h, false));
+            return h;
+        }
+
+        /// <summary>Kills the program started with that command line (under Mono a managed exe
+        /// runs as "mono path"); false if it did not start within 5 s.</summary>
+        protected static bool KillStarted(string cmd)
+        {
+            for (int n = 0; n < 50; n++)
+            {
+                foreach (string dir in Directory.GetDirectories("/proc"))
+                {
+                    try
+                    {
+                        if (File.ReadAllText(dir + "/cmdline").Contains(cmd))
+                        {
+                            Process.GetProcessById(int.Parse(Path.GetFileName(dir))).Kill();
+                            return true;
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                Thread.Sleep(100);
+            }
+            return false;
         }
 
         public override void Dispose()
