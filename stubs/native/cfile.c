@@ -93,9 +93,11 @@ static int End(FILE *fp, const R5HEADERTYPE *hd, const uint8_t *rwData, int setT
     return (fclose(fp) == 0) && ok;
 }
 
-int SaveTrxFileFromBuffer(const char *filename, R5HEADERTYPE *hdData, uint8_t *rwData, int setTimeFlag)
+/* TRX and PV5: the time flag is their only extra. */
+static int SaveWithTimeFlag(const char *filename, const char *tag, R5HEADERTYPE *hdData, uint8_t *rwData,
+    int setTimeFlag)
 {
-    FILE *fp = Begin(filename, "TRX", hdData);
+    FILE *fp = Begin(filename, tag, hdData);
     if (fp == NULL)
     {
         return 0;
@@ -104,15 +106,14 @@ int SaveTrxFileFromBuffer(const char *filename, R5HEADERTYPE *hdData, uint8_t *r
     return End(fp, hdData, rwData, setTimeFlag);
 }
 
+int SaveTrxFileFromBuffer(const char *filename, R5HEADERTYPE *hdData, uint8_t *rwData, int setTimeFlag)
+{
+    return SaveWithTimeFlag(filename, "TRX", hdData, rwData, setTimeFlag);
+}
+
 int SavePV5FileFromBuffer(const char *filename, R5HEADERTYPE *hdData, uint8_t *rwData, int setTimeFlag)
 {
-    FILE *fp = Begin(filename, "PV5", hdData);
-    if (fp == NULL)
-    {
-        return 0;
-    }
-    fwrite(&setTimeFlag, sizeof(setTimeFlag), 1, fp);
-    return End(fp, hdData, rwData, setTimeFlag);
+    return SaveWithTimeFlag(filename, "PV5", hdData, rwData, setTimeFlag);
 }
 
 int SavePV5FileFromBufferWithScaleData(const char *filename, R5HEADERTYPE *hdData, uint8_t *rwData,
