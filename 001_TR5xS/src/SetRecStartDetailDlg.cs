@@ -9,14 +9,15 @@ namespace TR5xS
     /// </summary>
     public class SetRecStartDetailDlg : Form
     {
-        private CheckBox DetailSet_CheckBox = new CheckBox();
-        private Label ULimit_Label = new Label();
-        private Label LLimit_Label = new Label();
-        private TextBox ULimit_TextBox = new TextBox();
-        private TextBox LLimit_TextBox = new TextBox();
-        private Label Unit_Label = new Label();
-        private Button OK_Button = new Button();
-        private Button Cancel_Button = new Button();
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.CheckBox DetailSet_CheckBox;
+        private System.Windows.Forms.Label ULimit_Label;
+        private System.Windows.Forms.Label LLimit_Label;
+        private System.Windows.Forms.TextBox ULimit_TextBox;
+        private System.Windows.Forms.TextBox LLimit_TextBox;
+        private System.Windows.Forms.Label Unit_Label;
+        private System.Windows.Forms.Button OK_Button;
+        private System.Windows.Forms.Button Cancel_Button;
 
         private CommonUty _uty = new CommonUty();
         private byte _chType = 0;
@@ -25,35 +26,100 @@ namespace TR5xS
 
         public SetRecStartDetailDlg()
         {
-            Text = MyResources.GetString("RecStartDetailBtn");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(300, 150);
-
-            DetailSet_CheckBox.Text = MyResources.GetString("DefWarnStateText");
-            DetailSet_CheckBox.SetBounds(12, 12, 270, 20);
-            DetailSet_CheckBox.CheckedChanged += new EventHandler(DetailSet_CheckBox_CheckedChanged);
-            ULimit_Label.Text = MyResources.GetString("DefULimitText");
-            ULimit_Label.SetBounds(12, 44, 110, 20);
-            ULimit_TextBox.SetBounds(126, 42, 100, 20);
-            LLimit_Label.Text = MyResources.GetString("DefLLimitText");
-            LLimit_Label.SetBounds(12, 74, 110, 20);
-            LLimit_TextBox.SetBounds(126, 72, 100, 20);
-            Unit_Label.SetBounds(232, 44, 60, 50);
-            OK_Button.Text = "OK";
-            OK_Button.SetBounds(126, 112, 75, 25);
-            OK_Button.Click += new EventHandler(OK_Button_Click);
-            Cancel_Button.Text = "Cancel";
-            Cancel_Button.SetBounds(207, 112, 75, 25);
-            Cancel_Button.DialogResult = DialogResult.Cancel;
-            AcceptButton = OK_Button;
-            CancelButton = Cancel_Button;
-            Controls.AddRange(new Control[] { DetailSet_CheckBox, ULimit_Label, ULimit_TextBox,
-                LLimit_Label, LLimit_TextBox, Unit_Label, OK_Button, Cancel_Button });
+            InitializeComponent();
             SetUnitData(0);
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SetRecStartDetailDlg));
+            this.DetailSet_CheckBox = new System.Windows.Forms.CheckBox();
+            this.ULimit_Label = new System.Windows.Forms.Label();
+            this.ULimit_TextBox = new System.Windows.Forms.TextBox();
+            this.LLimit_Label = new System.Windows.Forms.Label();
+            this.LLimit_TextBox = new System.Windows.Forms.TextBox();
+            this.Unit_Label = new System.Windows.Forms.Label();
+            this.OK_Button = new System.Windows.Forms.Button();
+            this.Cancel_Button = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // DetailSet_CheckBox
+            // 
+            resources.ApplyResources(this.DetailSet_CheckBox, "DetailSet_CheckBox");
+            this.DetailSet_CheckBox.Name = "DetailSet_CheckBox";
+            this.DetailSet_CheckBox.CheckedChanged += new System.EventHandler(this.DetailSet_CheckBox_CheckedChanged);
+            // 
+            // ULimit_Label
+            // 
+            resources.ApplyResources(this.ULimit_Label, "ULimit_Label");
+            this.ULimit_Label.Name = "ULimit_Label";
+            // 
+            // ULimit_TextBox
+            // 
+            resources.ApplyResources(this.ULimit_TextBox, "ULimit_TextBox");
+            this.ULimit_TextBox.Name = "ULimit_TextBox";
+            // 
+            // LLimit_Label
+            // 
+            resources.ApplyResources(this.LLimit_Label, "LLimit_Label");
+            this.LLimit_Label.Name = "LLimit_Label";
+            // 
+            // LLimit_TextBox
+            // 
+            resources.ApplyResources(this.LLimit_TextBox, "LLimit_TextBox");
+            this.LLimit_TextBox.Name = "LLimit_TextBox";
+            // 
+            // Unit_Label
+            // 
+            resources.ApplyResources(this.Unit_Label, "Unit_Label");
+            this.Unit_Label.Name = "Unit_Label";
+            // 
+            // OK_Button
+            // 
+            resources.ApplyResources(this.OK_Button, "OK_Button");
+            this.OK_Button.Name = "OK_Button";
+            this.OK_Button.Click += new System.EventHandler(this.OK_Button_Click);
+            // 
+            // Cancel_Button
+            // 
+            this.Cancel_Button.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            resources.ApplyResources(this.Cancel_Button, "Cancel_Button");
+            this.Cancel_Button.Name = "Cancel_Button";
+            // 
+            // SetRecStartDetailDlg
+            // 
+            this.AcceptButton = this.OK_Button;
+            this.CancelButton = this.Cancel_Button;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            resources.ApplyResources(this, "$this");
+            this.Controls.Add(this.DetailSet_CheckBox);
+            this.Controls.Add(this.ULimit_Label);
+            this.Controls.Add(this.ULimit_TextBox);
+            this.Controls.Add(this.LLimit_Label);
+            this.Controls.Add(this.LLimit_TextBox);
+            this.Controls.Add(this.Unit_Label);
+            this.Controls.Add(this.OK_Button);
+            this.Controls.Add(this.Cancel_Button);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "SetRecStartDetailDlg";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
 
         /// <summary>
         /// 詳細設定を反映するか

@@ -129,12 +129,10 @@ namespace TR5xS.Tests
         /// <summary>The folder of TR5xS.exe, where the programs it starts sit.</summary>
         protected static readonly string ExeDir = Path.GetDirectoryName(typeof(Form1).Assembly.Location);
 
-        /// <summary>A dialog's control by name; SetRecStartDetailDlg's controls, laid out in code,
-        /// have no names and are found by their field.</summary>
+        /// <summary>A dialog's control by name.</summary>
         protected static T Find<T>(Form f, string name) where T : Control
         {
-            return f.Controls.Find(name, true).SingleOrDefault() as T ?? (T)f.GetType()
-                .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+            return (T)f.Controls.Find(name, true).Single();
         }
 
         /// <summary>The adapter the window uses, as the program talks to it.</summary>
