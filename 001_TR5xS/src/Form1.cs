@@ -293,6 +293,9 @@ namespace TR5xS
 
                 m_prCom.MyPostMessage_Com(m_prCom.MyRegisterWindowMessage("EndID"));
 
+                // The scale dialog is kept for the whole run; it goes with the window that owns it.
+                _scaledlg.Dispose();
+
                 if (components != null)
                 {
                     components.Dispose();
@@ -1806,6 +1809,7 @@ namespace TR5xS
                 else if (m.WParam.ToInt32() == 0x3304)  comKind = ComMachineKind.RVR52;
                 else                                         comKind = ComBaseFunc.RetComMKindFromDevice((ushort)m.WParam.ToInt32());
 
+                if (comKind != ComMachineKind.NoCode)  selectMInfo.sComMachineKind_prp = comKind;
                 if (comKind != ComMachineKind.NoCode)  SetFormDisp(comKind);
             }
             else if ((m.Msg == m_prCom.MyRegisterWindowMessage("StartID")) || (m.Msg == m_prCom.MyRegisterWindowMessage("EndID")))

@@ -343,7 +343,7 @@ namespace TR5xS {
         }
 
         private void SetDetailData_Pulse( RecStartDetail_TR55i_BaseData bd, byte pulseType, byte lcd, ushort llimit, ushort hlimit, ushort jdgtime ) {
-            // 0x4d selects the effective pulse type; every other value maps to the internal type.
+            // Channel type 0x4d is a down pulse; every other value counts as an up pulse.
             bd.pulseType = ( pulseType == 0x4d ) ? ChTypePulseEnum.DownPulse : ChTypePulseEnum.UpPulse;
             bd.ChType_Pulse_All._b = pulseType;
             bd.Pulse_LCD_All._b = lcd;

@@ -620,10 +620,11 @@ namespace Td5xFibCom_CS.dll.Td5xCom
         }
 
         /// <summary>Seconds since the first reading outside the limits after the last clear; 0 for
-        /// none.</summary>
+        /// none. As BaseFunc.MakeWarnStateText has it, the warning is off only when the judge time
+        /// is 0 and both limits are equal.</summary>
         private uint ArmTime()
         {
-            if (s.LimitJdg == 0 || s.LTempr == s.UTempr || Size != 2)
+            if ((s.LimitJdg == 0 && s.LTempr == s.UTempr) || Size != 2)
             {
                 return 0;
             }

@@ -151,17 +151,51 @@ namespace TR5xS.Tests
             RunUntilMessage(() => Click("ChgScale_CToolStripMenuItem"), Message.ScaleUnitError);
         }
 
-        /// <summary>Sets limits 25/5 in the detail dialog, then starts a recording.</summary>
-        private void RecordStartWithLimits(string model, string logger)
+        /// <summary>Jobs 21 and 14: after a start with limits that every sample (15 to 25 C)
+        /// exceeds, Alarm Time shows the time of the first sample, and Clear clears it on the
+        /// logger.</summary>
+        [Fact]
+        public void TR52SWarningLimitsCrossed_AlarmTimeShowsTheFirstSampleAndClears()
+        {
+            RecordStartWithLimits("TR52S", "TR52S", "10", "5");
+            // An immediate start waits 1 s (RecStartBase.GetWaitTime_FromCnt), then one sample a second.
+            DateTime first = DateTime.Now.AddSeconds(1);
+            Run(() => { }, () => DateTime.Now > first.AddSeconds(1));
+
+            string shown = null, cleared = null;
+            OnDialog = f =>
+            {
+                shown = Find<TextBox>(f, "ArmTimeTextBox").Text;
+                Find<Button>(f, "ClearArmTime").PerformClick();
+                cleared = Find<TextBox>(f, "ArmTimeTextBox").Text;
+                Find<Button>(f, "CloseBtn").PerformClick();
+            };
+            Messages.Clear();
+            Click("GetRecData_Menu_Strip");
+            Run(() => Click("AllWarnTimeBtn"));
+
+            Assert.Contains(new[] { -1, 0, 1 }, d => shown.EndsWith(" " + first.AddSeconds(d).ToLongTimeString()));
+            Assert.Equal(new[] { Message.COM_END }, Messages);
+            Assert.Equal(MyResources.GetString("NOARMTIME_TEXT"), cleared);
+            var data = new CGet5sArmTime_Data();
+            DateTime at = DateTime.MinValue;
+            Assert.True(ArmTimeCom.GetArmTime(ComPortKind.TR50U, ref data, ref at));
+            Assert.Equal(0u, data.armTime);
+        }
+
+        /// <summary>Sets the limits (25/5 unless given) in the detail dialog, then starts a 1 s
+        /// recording.</summary>
+        private void RecordStartWithLimits(string model, string logger, string upper = "25", string lower = "5")
         {
             Attach("TR50U", logger);
             Start(model);
             Click("RecStart_Menu_Strip");
+            Window.RecIntvlComboBox.SelectedIndex = 0;
             OnDialog = f => EndDialog(f, () =>
             {
                 Find<CheckBox>(f, "DetailSet_CheckBox").Checked = true;
-                Find<TextBox>(f, "ULimit_TextBox").Text = "25";
-                Find<TextBox>(f, "LLimit_TextBox").Text = "5";
+                Find<TextBox>(f, "ULimit_TextBox").Text = upper;
+                Find<TextBox>(f, "LLimit_TextBox").Text = lower;
                 Find<Button>(f, "OK_Button").PerformClick();
             });
             Run(() => Click("AllRecStDetailSettings"));

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Td5xFibCom_CS.dll.Td5xCom;
@@ -64,43 +63,6 @@ namespace TR5xS.Tests
                 ini.GetDataDetailInfo = oldInfo;
                 ini.GetDataDetail_AutoFileNameInfo = oldDir;
             }
-        }
-
-        /// <summary>Job 14: the dialog shows the logger's alarm time and Clear clears it on the
-        /// logger.</summary>
-        [Fact]
-        public void ArmTime_ShowsTheAlarmTimeAndClearsIt()
-        {
-            Attach("TR50U", "TR52S");
-            Detect(ComPortKind.TR50U);
-            // A recording whose limits (0..5 °C) every sample exceeds, as RecStart_TR5xNew sends it.
-            byte[] time = new CommonUty().gettimet_RecStartTime_Str(DateTime.Now);
-            Assert.True(new Com_Wrapper(ComPortKind.TR50U).Get5sRecStartSet_FibCom(1, "", time, 13, 0, 0, 0x00, 0,
-                1, 1000, 1050, 1, 10, 0, 0));
-            DateTime recorded = DateTime.Now;
-            Start("TR52S");
-            Thread.Sleep(Math.Max(0, 1100 - (int)(DateTime.Now - recorded).TotalMilliseconds));
-
-            string shown = null, cleared = null;
-            OnDialog = f =>
-            {
-                shown = Find<TextBox>(f, "ArmTimeTextBox").Text;
-                Press(f, "ClearArmTime");
-                cleared = Find<TextBox>(f, "ArmTimeTextBox").Text;
-                Press(f, "CloseBtn");
-            };
-            Run(() => Click("AllWarnTimeBtn"));
-
-            string none = MyResources.GetString("NOARMTIME_TEXT");
-            Assert.NotEqual(none, shown);
-            // The first sample's time, to the second.
-            Assert.Contains(new[] { -1, 0, 1 }, d => shown.EndsWith(" " + recorded.AddSeconds(d).ToLongTimeString()));
-            Assert.Equal(new[] { Message.COM_END }, Messages);
-            Assert.Equal(none, cleared);
-            var data = new CGet5sArmTime_Data();
-            DateTime at = DateTime.MinValue;
-            Assert.True(ArmTimeCom.GetArmTime(ComPortKind.TR50U, ref data, ref at));
-            Assert.Equal(0u, data.armTime);
         }
 
         /// <summary>Job 17: with the confirmation switched on (as Shift + right-click on the tabs

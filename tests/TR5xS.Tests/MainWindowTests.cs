@@ -22,15 +22,35 @@ namespace TR5xS.Tests
             Assert.Equal(Res("APLNAME_RV52_TEXT"), Window.Text);
         }
 
+        private void Post(int msg, int wParam)
+        {
+            Message m = Message.Create(Window.Handle, msg, (IntPtr)wParam, IntPtr.Zero);
+            typeof(Form1).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Window, new object[] { m });
+        }
+
         /// <summary>Job 6: message 0x1402 switches the window to the model it carries.</summary>
         [Fact]
         public void ModelMessage_SwitchesTheWindowToThatModel()
         {
             Start("TR52S");
-            Message m = Message.Create(Window.Handle, 0x1402, (IntPtr)(int)ComMachineKind.RTR53, IntPtr.Zero);
-            typeof(Form1).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(Window, new object[] { m });
+            Post(0x1402, (int)ComMachineKind.RTR53);
             Assert.Equal(Res("APLNAME_R53_TEXT"), Window.Text);
+        }
+
+        /// <summary>Job 6: message 0x1401 with an RVR-52's device code switches the title, the
+        /// panels and the menus to the RVR-5 family; an unknown code changes nothing.</summary>
+        [Fact]
+        public void DeviceCodeMessage_SwitchesTheWholeWindow()
+        {
+            Start("TR52S");
+            Post(0x1401, 0x1234);
+            Assert.Equal(Res("APLNAME_5S_TEXT"), Window.Text);
+            Post(0x1401, 0x3304);
+            Assert.Equal(Res("APLNAME_RV52_TEXT"), Window.Text);
+            Assert.False(Window.AllWarnTimeBtn.Visible);
+            Assert.True(Window.OpenGraphE_Menu_Strip.Available);
+            Assert.False(Window.ArmSet_Menu_Strip.Available);
         }
 
         /// <summary>Job 23: the old-series model combo selects the model and its interval list
