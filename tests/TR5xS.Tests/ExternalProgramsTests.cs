@@ -7,24 +7,38 @@ namespace TR5xS.Tests
 {
     public class ExternalProgramsTests : WindowJob
     {
+        private readonly string _viewer = Environment.GetEnvironmentVariable("MONO_HELP_VIEWER");
+
+        /// <summary>Job 26: File ▸ Open Graph starts ThermoGraph.exe from the folder of TR5xS.exe
+        /// (the stand-in is copied there under that name).</summary>
         [Fact]
         public void GraphMenu_StartsThermoGraphNextToTheExe()
         {
-            // Graph ▸ ThermoGraph calls this; the stand-in is copied next to TR5xS.exe as ThermoGraph.exe.
-            GraphExe.GraphOpen(GraphState.ThermoGraph);
+            Start("TR52S");
+            Run(() => Click("OpenGraph_Menu_Strip"));
             Assert.True(KillStarted(ExeDir + "\\ThermoGraph.exe"));
         }
 
-        /// <summary>Jobs 15, 22 and 35: a Help button reaches the help viewer with the model's help
-        /// file and the page the code names.</summary>
-        [Fact]
-        public void GetDataHelp_ShowsTheModelsHelpPage()
+        /// <summary>Jobs 15, 22 and 35: the Get Data and Recording Start help buttons reach the help
+        /// viewer with the model's help file and their page; Help ▸ Help Topics with the file
+        /// alone.</summary>
+        [Theory]
+        [InlineData("GetRecData_Menu_Strip", "AllGetDataHelp", "::/HTML\\TR5_new\\GetData.htm")]
+        [InlineData("RecStart_Menu_Strip", "AllRecStartHelpBtn", "::/HTML\\TR5_new\\RecStart.htm")]
+        [InlineData("GetRecData_Menu_Strip", "TopicHelp_Menu_Strip", "")]
+        public void Help_ShowsTheModelsHelpFileAndPage(string tab, string help, string page)
         {
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", Path.Combine(ExeDir, "HelpViewer.exe"));
-            Attach("TR50U", "TR52S");
             Start("TR52S");
-            Run(() => Click("AllGetDataHelp"));
-            Assert.True(KillStarted(MyResources.GetString("TR5iHelp") + "::/HTML\\TR5_new\\GetData.htm"));
+            Click(tab);
+            Run(() => Click(help));
+            Assert.True(KillStarted("HelpViewer.exe\0" + Path.Combine(ExeDir, MyResources.GetString("TR5iHelp")) + page + "\0"));
+        }
+
+        public override void Dispose()
+        {
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", _viewer);
+            base.Dispose();
         }
     }
 }
