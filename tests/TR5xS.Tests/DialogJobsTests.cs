@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Td5xFibCom_CS.dll.Td5xCom;
 using Message = TR5xS.Properties.Message;
 using Xunit;
@@ -244,15 +243,7 @@ namespace TR5xS.Tests
         [Fact]
         public void AplSettings_StoresTheFlagsAndStartsTheResident()
         {
-            string[] keys = { MyResources.GetString("Tr5xUTstrRegSubKey"), MyResources.GetString("Tr7xUTsrRegKeyStr") };
-            var saved = keys.ToDictionary(k => k, k =>
-            {
-                using (RegistryKey r = Registry.CurrentUser.OpenSubKey(k))
-                {
-                    return r?.GetValueNames().ToDictionary(n => n, n => r.GetValue(n));
-                }
-            });
-            try
+            KeepingRegistryKeys(() =>
             {
                 Start("TR52S");
                 OnDialog = f =>
@@ -267,24 +258,7 @@ namespace TR5xS.Tests
                 Assert.True(pro.GetCntTaskFlag_5());
                 Assert.False(pro.GetUnitRegKey_5());
                 Assert.True(KillStarted(ExeDir + "\\Tr7xUTsr.exe"));
-            }
-            finally
-            {
-                foreach (var k in saved)
-                {
-                    Registry.CurrentUser.DeleteSubKeyTree(k.Key, false);
-                    if (k.Value != null)
-                    {
-                        using (RegistryKey r = Registry.CurrentUser.CreateSubKey(k.Key))
-                        {
-                            foreach (var v in k.Value)
-                            {
-                                r.SetValue(v.Key, v.Value);
-                            }
-                        }
-                    }
-                }
-            }
+            }, "Tr5xUTstrRegSubKey", "Tr7xUTsrRegKeyStr");
         }
 
         /// <summary>Job 36: the version dialog shows the version and its OK gives the window back.</summary>

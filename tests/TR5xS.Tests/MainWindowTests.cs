@@ -1,8 +1,7 @@
 using System;
+using System.Drawing;
 using System.Globalization;
-using System.Reflection;
 using System.Resources;
-using System.Windows.Forms;
 using TR5xS;
 using Xunit;
 
@@ -20,13 +19,6 @@ namespace TR5xS.Tests
         {
             Start("RVR52");
             Assert.Equal(Res("APLNAME_RV52_TEXT"), Window.Text);
-        }
-
-        private void Post(int msg, int wParam)
-        {
-            Message m = Message.Create(Window.Handle, msg, (IntPtr)wParam, IntPtr.Zero);
-            typeof(Form1).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(Window, new object[] { m });
         }
 
         /// <summary>Job 6: message 0x1402 switches the window to the model it carries.</summary>
@@ -51,6 +43,22 @@ namespace TR5xS.Tests
             Assert.False(Window.AllWarnTimeBtn.Visible);
             Assert.True(Window.OpenGraphE_Menu_Strip.Available);
             Assert.False(Window.ArmSet_Menu_Strip.Available);
+        }
+
+        /// <summary>Job 25: File ▸ Exit closes the window and saves its size; the next window opens
+        /// at that size.</summary>
+        [Fact]
+        public void Exit_SavesTheSizeTheNextWindowOpensAt()
+        {
+            Start("TR52S");
+            Size before = Window.Size, size = before + new Size(37, 23);
+            Window.Size = size;
+            Run(() => Click("ExitMenu"));
+            Assert.True(Window.IsDisposed);
+
+            Start("TR52S");
+            Assert.Equal(size, Window.Size);
+            Window.Size = before;
         }
 
         /// <summary>Job 23: the old-series model combo selects the model and its interval list

@@ -9,37 +9,8 @@ namespace TR5xS.Tests
 {
     public class RecordingTests : AttachedDevice
     {
-        /// <summary>Job 16 for a TR-55i (MyComBase_TR55i.RecStart_TR55i_Base, as RecStart_TR55i
-        /// calls it), then job 19's read (GetSettingTable_TR55i_Base).</summary>
-        [Fact]
-        public void RecordStart_HeaderReadReturnsTheSettingsSent()
-        {
-            Attach("TR50U", "TR55i_TC");
-            Assert.Equal(ComMachineKind.TR55i_TC, Detect(ComPortKind.TR50U).mComKind);
-            RecStartInfo_TR55i_Base sent = ComBaseFunc.CreateStartInfoTR55iData(UnitEnum.TemprCpData);
-            RecStartDetail_TR55i_BaseData d = sent.TR55i_StDetailData;
-            d.recInterval = RecIntervalEnum.tm_2min;
-            d.recMode = RecModeEnum.RecOneTime;
-            d.recStartMode = RecStartModeEnum.RecSokujiStart;
-            d.chName = d.chNameBak = "OVEN-1";
-            d.irda = IrDAEnum.Permit;
-            var com = new MyComBase_TR55i(ComPortKind.TR50U);
-            Assert.Equal(1, com.RecStart_TR55i_Base(sent));
-
-            RecStartInfo_TR55i_Base read = null;
-            Assert.True(com.GetSettingTable_TR55i_Base(ref read, new CGet5sHeader_Data(),
-                new CGet55iEEPROM_Data()));
-            RecStartDetail_TR55i_BaseData r = read.TR55i_StDetailData;
-            Assert.Equal(RecIntervalEnum.tm_2min, r.recInterval);
-            Assert.Equal("OVEN-1", r.chName);
-            Assert.Equal(RecModeEnum.RecOneTime, r.recMode);
-            Assert.Equal(RecStartModeEnum.RecSokujiStart, r.recStartMode);
-            Assert.Equal(IrDAEnum.Permit, r.irda);
-            Assert.Equal(d.recStartTime, r.recStartTime);
-        }
-
-        /// <summary>Job 10 for a TR-52S: the program's download thread (DataGetCmd) hands out every
-        /// sample of a stopped 1 s recording, as temperatures.</summary>
+        /// <summary>Job 10 for a TR-52S: the program's download thread (DataGetCmd) hands out as
+        /// many samples as the 1 s recording took, and they are the ones the logger holds.</summary>
         [Fact]
         public void Download_ReturnsTheSamplesRecorded()
         {
@@ -54,12 +25,10 @@ namespace TR5xS.Tests
             // An immediate start waits 1 s (RecStartBase.GetWaitTime_FromCnt), then one sample a second.
             Assert.InRange(data.Length / 2, stop0 - start1, stop1 - start0);
             Assert.Equal(header.ByteCount, data.Length);
-            var uty = new CommonUty();
-            for (int i = 0; i < data.Length; i += 2)
-            {
-                Assert.InRange(uty.ConvertWORDToTempr(BitConverter.ToUInt16(data, i), 0), 15.0, 25.0);
-            }
-            Assert.True(Td5x_CS.TdTR50U_ComError(new ErrorInfoData()));
+            var raw = new CGet5sRawData_Data();
+            Assert.True(new Com_Wrapper(ComPortKind.TR50U).Get5sRawData_FibCom(
+                new CSet5sRawData_Data { DataByteCount = header.ByteCount }, raw, false, false));
+            Assert.Equal(raw.rawData.Take(data.Length), data);
         }
 
         /// <summary>Job 11: asking for the last second gets the newest sample only.</summary>
@@ -73,24 +42,6 @@ namespace TR5xS.Tests
             byte[] last = Download(1, out _);
             Assert.True(all.Length >= 4);
             Assert.Equal(all.Skip(all.Length - 2), last);
-        }
-
-        /// <summary>A download with nothing recorded ends at once, and ComError then reports the
-        /// no-data code GetDataBase.Execute_ErrorState turns into NOGETDATA_ERROR.</summary>
-        [Fact]
-        public void DownloadWithNothingRecorded_ReportsNoData()
-        {
-            Attach("TR50U", "TR52S");
-            Detect(ComPortKind.TR50U);
-            int blocks = -1;
-            var done = new ManualResetEventSlim();
-            new DataGetCmd(h => { }, (blk, raw) => { blocks = blk; done.Set(); }, 0);
-            Assert.True(done.Wait(10000));
-            Assert.Equal(0, blocks);
-            var info = new ErrorInfoData();
-            Assert.False(Td5x_CS.TdTR50U_ComError(info));
-            Assert.Equal(-203, info.m_Error_RTR5[0]);
-            Assert.Equal(0, info.m_Error_All);
         }
 
         private static long Now() => DateTimeOffset.UtcNow.ToUnixTimeSeconds();

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using Microsoft.Win32;
 using Xunit;
 
 namespace TR5xS.Tests
@@ -122,10 +121,7 @@ namespace TR5xS.Tests
         /// <summary>Hands the window a registered message, as the tool's SendMessage would.</summary>
         private void Send(string message)
         {
-            var m = System.Windows.Forms.Message.Create(Window.Handle,
-                new ProcessCom().MyRegisterWindowMessage(message), IntPtr.Zero, IntPtr.Zero);
-            typeof(Form1).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(Window, new object[] { m });
+            Post(new ProcessCom().MyRegisterWindowMessage(message), 0);
         }
 
         /// <summary>The ids of the running TR5xS.exe processes started with that argument.</summary>
@@ -153,31 +149,11 @@ namespace TR5xS.Tests
         /// as it was.</summary>
         private static void WithFlag(int flag, Action test)
         {
-            string key = MyResources.GetString("Tr5xUTstrRegSubKey");
-            Dictionary<string, object> saved;
-            using (RegistryKey r = Registry.CurrentUser.OpenSubKey(key))
-            {
-                saved = r?.GetValueNames().ToDictionary(n => n, n => r.GetValue(n));
-            }
-            try
+            KeepingRegistryKeys(() =>
             {
                 new ProcessCom().SetCntTaskFlag_5(flag);
                 test();
-            }
-            finally
-            {
-                Registry.CurrentUser.DeleteSubKeyTree(key, false);
-                if (saved != null)
-                {
-                    using (RegistryKey r = Registry.CurrentUser.CreateSubKey(key))
-                    {
-                        foreach (var v in saved)
-                        {
-                            r.SetValue(v.Key, v.Value);
-                        }
-                    }
-                }
-            }
+            }, "Tr5xUTstrRegSubKey");
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Td5xFibCom_CS.dll.Td5xCom;
 using Xunit;
 
@@ -57,6 +58,14 @@ namespace TR5xS.Tests
             {
                 ((Button)c).PerformClick();
             }
+        }
+
+        /// <summary>Hands the main window a message, as another program's PostMessage would.</summary>
+        protected void Post(int msg, int wParam)
+        {
+            System.Windows.Forms.Message m = System.Windows.Forms.Message.Create(Window.Handle, msg, (IntPtr)wParam, IntPtr.Zero);
+            typeof(Form1).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Window, new object[] { m });
         }
 
         /// <summary>Runs a job (e.g. a button click) and pumps the window until done() holds.</summary>
@@ -147,6 +156,39 @@ namespace TR5xS.Tests
             var h = new CGet5sHeader_Data();
             Assert.True(Com().Get5sHeader_FibCom(new CSet5sHeader_Data(), h, false));
             return h;
+        }
+
+        /// <summary>Runs a test, then puts the registry keys (names of resources) back as they were.</summary>
+        protected static void KeepingRegistryKeys(Action test, params string[] resourceNames)
+        {
+            var saved = resourceNames.Select(MyResources.GetString).ToDictionary(k => k, k =>
+            {
+                using (RegistryKey r = Registry.CurrentUser.OpenSubKey(k))
+                {
+                    return r?.GetValueNames().ToDictionary(n => n, n => r.GetValue(n));
+                }
+            });
+            try
+            {
+                test();
+            }
+            finally
+            {
+                foreach (var k in saved)
+                {
+                    Registry.CurrentUser.DeleteSubKeyTree(k.Key, false);
+                    if (k.Value != null)
+                    {
+                        using (RegistryKey r = Registry.CurrentUser.CreateSubKey(k.Key))
+                        {
+                            foreach (var v in k.Value)
+                            {
+                                r.SetValue(v.Key, v.Value);
+                            }
+                        }
+                    }
+                }
+            }
         }
 
         /// <summary>Kills the program started with that command line (under Mono a managed exe
