@@ -1809,8 +1809,11 @@ namespace TR5xS
                 else if (m.WParam.ToInt32() == 0x3304)  comKind = ComMachineKind.RVR52;
                 else                                         comKind = ComBaseFunc.RetComMKindFromDevice((ushort)m.WParam.ToInt32());
 
-                if (comKind != ComMachineKind.NoCode)  selectMInfo.sComMachineKind_prp = comKind;
-                if (comKind != ComMachineKind.NoCode)  SetFormDisp(comKind);
+                if (comKind != ComMachineKind.NoCode)
+                {
+                    selectMInfo.sComMachineKind_prp = comKind;
+                    SetFormDisp(comKind);
+                }
             }
             else if ((m.Msg == m_prCom.MyRegisterWindowMessage("StartID")) || (m.Msg == m_prCom.MyRegisterWindowMessage("EndID")))
             {

@@ -33,7 +33,6 @@ namespace TR5xS.Tests
         public void GetData_WritesTheLoggersSamplesToTheDataFile()
         {
             RecordAndStop();
-            Click("GetRecData_Menu_Strip");
             RunUntilMessage(() => Click("AllGetDataBtn"), Message.COM_END);
             AssertFileHoldsTheLoggersSamples();
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Xunit;
@@ -127,22 +126,7 @@ namespace TR5xS.Tests
         /// <summary>The ids of the running TR5xS.exe processes started with that argument.</summary>
         private static List<int> Started(string argument)
         {
-            var ids = new List<int>();
-            foreach (string dir in Directory.GetDirectories("/proc"))
-            {
-                try
-                {
-                    string[] args = File.ReadAllText(dir + "/cmdline").Split('\0');
-                    if (args.Contains(Exe) && args.Contains(argument))
-                    {
-                        ids.Add(int.Parse(Path.GetFileName(dir)));
-                    }
-                }
-                catch (Exception)
-                {
-                }
-            }
-            return ids;
+            return StartedWith(Exe + "\0" + argument + "\0");
         }
 
         /// <summary>Runs a test with the resident flag set as given, then puts the flag's key back

@@ -191,21 +191,39 @@ namespace TR5xS.Tests
             }
         }
 
-        /// <summary>Kills the program started with that command line (under Mono a managed exe
-        /// runs as "mono path"); false if it did not start within 5 s.</summary>
+        /// <summary>The ids of the running processes whose command line (arguments separated by
+        /// NUL; under Mono a managed exe runs as "mono path") holds cmd.</summary>
+        protected static List<int> StartedWith(string cmd)
+        {
+            var ids = new List<int>();
+            foreach (string dir in Directory.GetDirectories("/proc"))
+            {
+                try
+                {
+                    if (File.ReadAllText(dir + "/cmdline").Contains(cmd))
+                    {
+                        ids.Add(int.Parse(Path.GetFileName(dir)));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+            return ids;
+        }
+
+        /// <summary>Kills the program started with that command line; false if it did not start
+        /// within 5 s.</summary>
         protected static bool KillStarted(string cmd)
         {
             for (int n = 0; n < 50; n++)
             {
-                foreach (string dir in Directory.GetDirectories("/proc"))
+                foreach (int id in StartedWith(cmd))
                 {
                     try
                     {
-                        if (File.ReadAllText(dir + "/cmdline").Contains(cmd))
-                        {
-                            Process.GetProcessById(int.Parse(Path.GetFileName(dir))).Kill();
-                            return true;
-                        }
+                        Process.GetProcessById(id).Kill();
+                        return true;
                     }
                     catch (Exception)
                     {
