@@ -779,13 +779,13 @@ namespace TR5xS
 				if (ComBaseFunc.CanAdjustment_TR55i (selectMInfo.sComMachineKind_prp)) {
 					HistCount = 3;
 					dChgBuffSize = 8;
-					// The read is attempted twice, 100 ms apart. The scaling is set only after a
-					// successful read.
+					// The read is attempted twice, 100 ms apart. The scaling is set before the
+					// read so the stored values are decoded with this model's weights.
+					SetWeightScaleData ();
 					for (int retry = 0; retry < 2; retry++) {
 						result = InitDispSetting_TR55i ();
 						if (result) 
 						{ 
-							SetWeightScaleData (); 
 							break;
 						}
 						Thread.Sleep (100);
@@ -870,13 +870,20 @@ namespace TR5xS
 						if ( ComBaseFunc.GetSeriesCode (retCode.mComKind) == MachineKind.TR5xS || retCode.mComKind == ComMachineKind.RTR52PT ) 
 						{
 							CanMemoWrite ();
+							ushort prevSlope  = m_BaseSlope;
+							short  prevOffset = m_BaseOffset;
 							byte[] inByte = MakeHDWSendData (SetSlope, SetOffset);
 							// The record was queued while the buffer was being built. If the write
 							// fails, the queue is rolled back so the list does not show an entry
-							// the device never stored.
-							if( ImpWriteCom( retCode , inByte )==false && ComBaseFunc.GetSeriesCode (retCode.mComKind) == MachineKind.TR5xS) 
+							// the device never stored, and the stored slope and offset are restored.
+							if( ImpWriteCom( retCode , inByte )==false )
 							{
-								m_adList.ChgListQDef();
+								m_BaseSlope  = prevSlope;
+								m_BaseOffset = prevOffset;
+								if( ComBaseFunc.GetSeriesCode (retCode.mComKind) == MachineKind.TR5xS )
+								{
+									m_adList.ChgListQDef();
+								}
 							}
 						}else if ( ComBaseFunc.GetSeriesCode (retCode.mComKind) == MachineKind.TR5x ) 
 						{
@@ -915,11 +922,18 @@ namespace TR5xS
 					//----------------- 送信データ作成 -----------------
 
 					CanMemoWrite ();
+					ushort prevSlope  = m_BaseSlope;
+					short  prevOffset = m_BaseOffset;
 					byte[] inByte = MakeHDWInitSendData();
 					//-------------- メモリリード＆Wait ＆ ライト -------------
-					if( ImpWriteCom( retCode , inByte )==false && ComBaseFunc.GetSeriesCode (retCode.mComKind) == MachineKind.TR5xS) 
+					if( ImpWriteCom( retCode , inByte )==false )
 					{
-						m_adList.ChgListQDef();
+						m_BaseSlope  = prevSlope;
+						m_BaseOffset = prevOffset;
+						if( ComBaseFunc.GetSeriesCode (retCode.mComKind) == MachineKind.TR5xS )
+						{
+							m_adList.ChgListQDef();
+						}
 					}
 				}
 			}else if ( ComBaseFunc.GetSeriesCode (retCode.mComKind) == MachineKind.TR5x ) 
