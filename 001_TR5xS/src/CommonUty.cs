@@ -74,6 +74,7 @@ namespace TR5xS
 					strMinute = str.Substring(8,2);
 					strSecond = str.Substring(10,2);
 					CultureInfo provider = new CultureInfo("ja-JP");
+					provider.DateTimeFormat.Calendar = new JapaneseCalendar();
 					string formatStr = "H";		// 和暦表示
 					// Two-digit years below 20 are offset by 2018, so "01" becomes 2019 and "19"
 					// becomes 2037.
