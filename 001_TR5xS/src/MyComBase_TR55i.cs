@@ -58,7 +58,7 @@ namespace TR5xS {
                         if ( !stB.IsChangedDetailSetting() ) {
                             // Detail values entered by the user take precedence; otherwise the
                             // values read from the device header are reused.
-                            SetDetailData_Base( bd, gHeader.Unit, gHeader.MachineType, gHeader.LTempr, gHeader.UTempr, gHeader.LimitJdg );
+                            SetDetailData_Base( bd, gHeader.Unit, gHeader.MCode, gHeader.LTempr, gHeader.UTempr, gHeader.LimitJdg );
                         }
 
                         if ( isOk ) {
@@ -289,8 +289,6 @@ namespace TR5xS {
                     tmpSensorType = (byte)stB.TR55i_StDetailData.sensor_Pt;
                 }
 
-                stB.SetChgSensorFlag( false );
-
                 // The assignment is intended: the stop result becomes the return value unless the
                 // sensor write then fails.
                 if ( chgSensorOk = com_wrap.Get5sRecStop_FibCom() ) {
@@ -298,6 +296,9 @@ namespace TR5xS {
                     chgSensorOk = com_wrap.SetTR55iSensor_FibCom(sSensor );
                     if ( !chgSensorOk ) {
                         errID = -104;
+                    }
+                    else {
+                        stB.SetChgSensorFlag( false );
                     }
                 }
                 else {
