@@ -345,11 +345,11 @@ namespace TR5xS
                 Thread thd1 = new Thread(worker1.DoWork);
                 thd1.Start();
 
-                // This spins until the worker thread is running. Join then blocks the caller until
-                // DoWork returns.
+                // This spins until the worker thread is running or has finished. Join then blocks the
+                // caller until DoWork returns.
                 do
                 {
-                } while (!(thd1.IsAlive));
+                } while (!(thd1.IsAlive) && (thd1.ThreadState & System.Threading.ThreadState.Stopped) == 0);
                 Thread.Sleep(1);
                 thd1.Join();
                 thd1.Abort();
