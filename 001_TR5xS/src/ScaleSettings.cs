@@ -94,6 +94,8 @@ namespace TR5xS
 					// 以下２行を組にして呼び出すこと！！
 					if (ret = comm.IsEqualSerialNumCom(SerialNum))
 					{
+						// This must run before the text is built, because the text uses UnitData.
+						this.WriteScaleSettings(slope, offset, unit);
 						if (selectMInfo.sComMachineKind_prp == ComMachineKind.TR55i_V)
 						{
 							// TR55i_V slopes are stored on the device divided by 1000, which is
@@ -101,8 +103,6 @@ namespace TR5xS
 							// sent as 2.5.
 							slope /= 1000;
 						}
-						// This must run before the text is built, because the text uses UnitData.
-						this.WriteScaleSettings(slope, offset, unit);
 
 						// Format is slope, offset, 5 and unit, one per line. The encoded text must
 						// fit in the 64-byte buffer, and the remaining bytes stay zero.
@@ -130,7 +130,7 @@ namespace TR5xS
 			if (slope == 0 && offset == 0)
 			{
 				errmes = Properties.Message.INPUT_ERROR;
-				return true;
+				return false;
 			}
 
 			// Valid range is 0.0001 <= |slope| <= 9999.
