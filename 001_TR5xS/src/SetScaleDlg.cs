@@ -477,16 +477,23 @@ namespace TR5xS
 		}
 
 		/// <summary>
-		/// Only the changed box is validated, but the preview reads all four point boxes.
+		/// Only the changed box is validated; the preview is built only when the other point boxes
+		/// are empty or hold numbers.
 		/// </summary>
 		private void Change_Select2Point(object chgTextBox)
 		{
 			ValidationTextBox valTextBox = (ValidationTextBox)chgTextBox;
-			if (valTextBox.Validation.DoValidating((ValidationTextBox)chgTextBox, valTextBox.Text))
+			if (valTextBox.Validation.DoValidating((ValidationTextBox)chgTextBox, valTextBox.Text) || !this.IsPointTextNumeric(this.Before_Point1_TextBox.Text) || !this.IsPointTextNumeric(this.After_Point1_TextBox.Text) || !this.IsPointTextNumeric(this.Before_Point2_TextBox.Text) || !this.IsPointTextNumeric(this.After_Point2_TextBox.Text))
 			{
 				return;
 			}
 			this.SetPreviewTextBox(this.Before_Point1_TextBox.Text, this.After_Point1_TextBox.Text, this.Before_Point2_TextBox.Text, this.After_Point2_TextBox.Text);
+		}
+
+		private bool IsPointTextNumeric(string text)
+		{
+			double value;
+			return text.Length == 0 || double.TryParse(text, out value);
 		}
 
 		/// <summary>
