@@ -250,9 +250,9 @@ namespace TR5xS
                                         rPortFlag485 = false;
                                         mcovPortFlag = true;
                                     }
-                                    else
+                                    else if (cPort != ComPortKind.NoPort)
                                     {
-                                        // Any other or absent code is treated like RTR57U, which
+                                        // Any other code is treated like RTR57U, which
                                         // skips the TR-50USB exchange until the link drops.
                                         rPortFlag485 = false;
                                         mcovPortFlag = true;
