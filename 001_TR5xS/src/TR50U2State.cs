@@ -37,9 +37,9 @@ namespace TR5xS
                 _m_50U2th = new Thread(new ThreadStart(_tr50U2workerObj.sPort_PinChanged_Polling));
                 _m_50U2th.Start();
 
-                // Spins until the thread is running; the PinChanged handler is attached only after
-                // that.
-                while (!_m_50U2th.IsAlive)
+                // Spins until the thread is running or has finished; the PinChanged handler is
+                // attached only after that.
+                while (!_m_50U2th.IsAlive && (_m_50U2th.ThreadState & ThreadState.Stopped) == 0)
                 {
                     // waiting....
                 }
