@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Td5xFibCom_CS.dll.Td5xCom;
@@ -107,6 +108,43 @@ namespace TR5xS.Tests
             Assert.Equal(new[] { "20.0 -> 20.5" }, hist);
         }
 
+        /// <summary>A TR-55i whose adjustment memo is still initialised (0xFF) starts from slope 1 in
+        /// its own scaling (x16384).</summary>
+        [Fact]
+        public void TR55iAdjustmentOnAnInitialisedLogger_IsWrittenInTheModelsScaling()
+        {
+            // The scaling a program starts with; an earlier test's dialog may have left another.
+            typeof(AdjustmentDlg).GetField("dWeightSlope", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, (ushort)1000);
+            Attach("TR50U", "TR55i_A");
+            Start("TR55i");
+            Assert.True(Com().MemoWrite_FibCom(Enumerable.Repeat((byte)0xFF, 64).ToArray()));
+            Answer = DialogResult.Yes;
+            OnDialog = f => EndDialog(f, () => Adjust(f, "20", "20.5"));
+            RunUntilMessage(() => Click("Adjustment_Menu_Strip"), Message.COM_END);
+            AssertAdjustmentMemo(16384, 500);
+        }
+
+        /// <summary>A write refused because another TR-55i is attached (its serial number differs)
+        /// leaves the dialog's slope and offset as read, so the retry writes one adjustment.</summary>
+        [Fact]
+        public void TR55iAdjustmentRetriedAfterAFailedWrite_IsWrittenOnce()
+        {
+            Attach("TR50U", "TR55i_A");
+            Start("TR55i");
+            Answer = DialogResult.Yes;
+            OnDialog = f => EndDialog(f, () =>
+            {
+                Attach("TR50U", "TR55i_Pt");
+                Adjust(f, "20", "20.5");
+                Attach("TR50U", "TR55i_A");
+                Adjust(f, "20", "20.5");
+            });
+            RunUntilMessage(() => Click("Adjustment_Menu_Strip"), Message.COM_END);
+            Assert.Contains(Message.COM_ERROR, Messages);
+            AssertAdjustmentMemo(16384, 500);
+        }
+
         [Fact]
         public void AdjustmentNotNumeric_ShowsInputError()
         {
@@ -142,13 +180,46 @@ namespace TR5xS.Tests
             Assert.Equal("2.5 -10 kPa", read);
         }
 
-        [Fact]
-        public void ScaleWithoutUnit_ShowsScaleUnitError()
+        [Theory]
+        [InlineData("2.5", "-10", "", "ScaleUnitError")]
+        [InlineData("0", "0", "kPa", "INPUT_ERROR")]
+        public void ScaleNotValid_ShowsItsErrorAndIsNotWritten(string slope, string offset, string unit, string error)
         {
             Attach("TR50U", "TR55i_A");
             Start("TR55i");
-            OnDialog = f => EndDialog(f, () => SetScale(f, "2.5", "-10", ""));
-            RunUntilMessage(() => Click("ChgScale_CToolStripMenuItem"), Message.ScaleUnitError);
+            OnDialog = f => EndDialog(f, () => SetScale(f, slope, offset, unit));
+            RunUntilMessage(() => Click("ChgScale_CToolStripMenuItem"), Message.ResourceManager.GetString(error));
+            Assert.DoesNotContain(Message.COM_END, Messages);
+        }
+
+        /// <summary>In two-point mode a point box still holding a lone "-" keeps the preview from
+        /// being built until it holds a number.</summary>
+        [Fact]
+        public void ScaleTwoPointsWithAPartlyTypedPoint_PreviewWaitsForIt()
+        {
+            Attach("TR50U", "TR55i_A");
+            Start("TR55i");
+            string preview = null;
+            OnDialog = f =>
+            {
+                Find<RadioButton>(f, "ScaleKind2_RadioButton").Checked = true;
+                try
+                {
+                    Find<TextBox>(f, "Before_Point1_TextBox").Text = "-";
+                    Find<TextBox>(f, "After_Point1_TextBox").Text = "10";
+                    Find<TextBox>(f, "Before_Point2_TextBox").Text = "100";
+                    Find<TextBox>(f, "After_Point2_TextBox").Text = "210";
+                }
+                finally
+                {
+                    // The dialog does not close while a box fails its validation.
+                    Find<TextBox>(f, "Before_Point1_TextBox").Text = "0";
+                }
+                preview = Find<TextBox>(f, "Preview_TextBox").Text;
+                f.Close();
+            };
+            Run(() => Click("ChgScale_CToolStripMenuItem"));
+            Assert.Equal("y=2.0000x+10.000", preview);
         }
 
         /// <summary>Jobs 21 and 14: after a start with limits that every sample (15 to 25 C)
@@ -215,6 +286,14 @@ namespace TR5xS.Tests
             Find<TextBox>(f, "AdjData1_Before").Text = before;
             Find<TextBox>(f, "AdjData1_After").Text = after;
             Find<Button>(f, "SendDataBtn").PerformClick();
+        }
+
+        private void AssertAdjustmentMemo(int slope, int offset)
+        {
+            var memo = new byte[64];
+            Assert.True(Com().MemoRead_FibCom(memo));
+            Assert.Equal(slope, BitConverter.ToUInt16(memo, 0));
+            Assert.Equal(offset, BitConverter.ToInt16(memo, 2));
         }
 
         private static void SetScale(Form f, string slope, string offset, string unit)
