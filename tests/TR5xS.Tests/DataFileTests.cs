@@ -9,7 +9,7 @@ using Message = TR5xS.Properties.Message;
 namespace TR5xS.Tests
 {
     /// <summary>Downloads through the main window of a TR-52S on a TR-50U, each writing its data
-    /// file under an automatic name (job 13) into a folder of its own.</summary>
+    /// file under an automatic name into a folder of its own.</summary>
     public class DataFileTests : WindowJob
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "tr5xs_files_" + Guid.NewGuid().ToString("N"));
@@ -27,7 +27,7 @@ namespace TR5xS.Tests
             Start("TR52S");
         }
 
-        /// <summary>Job 10: a 1 s recording started and stopped (job 18) in the window; Get Data
+        /// <summary>A 1 s recording started and stopped in the window; Get Data
         /// then writes a .TRX whose data bytes are the samples the logger holds.</summary>
         [Fact]
         public void GetData_WritesTheLoggersSamplesToTheDataFile()
@@ -36,13 +36,13 @@ namespace TR5xS.Tests
             RunUntilMessage(() => Click("AllGetDataBtn"), Message.COM_END);
             AssertFileHoldsTheLoggersSamples();
 
-            // Job 18: the stopped logger records nothing more.
+            // The stopped logger records nothing more.
             CGet5sHeader_Data header = Header5s();
             Thread.Sleep(1100);
             Assert.Equal(header.AllByteCount, Header5s().AllByteCount);
         }
 
-        /// <summary>Job 7: message 0x5401 runs the same download.</summary>
+        /// <summary>Message 0x5401 runs the same download.</summary>
         [Fact]
         public void DownloadMessage_WritesTheDataFile()
         {
@@ -59,7 +59,7 @@ namespace TR5xS.Tests
             Assert.Empty(Directory.GetFiles(_dir));
         }
 
-        /// <summary>Job 12: Cancel during the download of a full logger (32 blocks) stops it with
+        /// <summary>Cancel during the download of a full logger (32 blocks) stops it with
         /// the program's cancel message, and no file is written.</summary>
         [Fact]
         public void CancelDuringDownload_ShowsCancelledAndWritesNoFile()

@@ -10,12 +10,12 @@ using Xunit;
 namespace TR5xS.Tests
 {
     /// <summary>
-    /// The detail, adjustment and scale dialogs (jobs 20, 21, 29, 33), reached from the main window
+    /// The detail, adjustment and scale dialogs, reached from the main window
     /// as a user reaches them, against the simulated logger.
     /// </summary>
     public class DetailDialogJobTests : WindowJob
     {
-        /// <summary>Job 21, RTR5: the limits set in SetRecStartDetailDlg go out with the next
+        /// <summary>RTR5: the limits set in SetRecStartDetailDlg go out with the next
         /// record start (RecStart_RTR5).</summary>
         [Fact]
         public void RTR51WarningLimits_AreSentByTheNextRecordStart()
@@ -27,7 +27,7 @@ namespace TR5xS.Tests
             Assert.Equal(1050, h.LTempr);     // 5 C
         }
 
-        /// <summary>Job 21, TR5xS: the same through RecStart_TR5xNew.</summary>
+        /// <summary>TR5xS: the same through RecStart_TR5xNew.</summary>
         [Fact]
         public void TR52SWarningLimits_AreSentByTheNextRecordStart()
         {
@@ -53,8 +53,8 @@ namespace TR5xS.Tests
             RunUntilMessage(() => Click("AllRecStDetailSettings"), Message.INPUT_ERROR);
         }
 
-        /// <summary>Job 20: the alarm set in RecStartDetail_TR55i_Form goes out with the next record
-        /// start (job 16).</summary>
+        /// <summary>The alarm set in RecStartDetail_TR55i_Form goes out with the next record
+        /// start.</summary>
         [Fact]
         public void TR55iAlarm_IsSentByTheNextRecordStart()
         {
@@ -81,7 +81,7 @@ namespace TR5xS.Tests
             Assert.DoesNotContain(Message.RECST_SETTING, Messages);
         }
 
-        /// <summary>Job 29: a one-point adjustment is written to the logger's memo and the dialog
+        /// <summary>A one-point adjustment is written to the logger's memo and the dialog
         /// shows it in its history when opened again.</summary>
         [Fact]
         public void Adjustment_IsWrittenToTheLoggerAndReadBack()
@@ -154,7 +154,7 @@ namespace TR5xS.Tests
             RunUntilMessage(() => Click("Adjustment_Menu_Strip"), Message.INPUT_ERROR);
         }
 
-        /// <summary>Job 33: slope, offset and unit are written to the TR-55i's memo, and a new
+        /// <summary>Slope, offset and unit are written to the TR-55i's memo, and a new
         /// window reads them back into the dialog.</summary>
         [Fact]
         public void Scale_IsWrittenToTheLoggerAndReadBack()
@@ -222,7 +222,7 @@ namespace TR5xS.Tests
             Assert.Equal("y=2.0000x+10.000", preview);
         }
 
-        /// <summary>Jobs 21 and 14: after a start with limits that every sample (15 to 25 C)
+        /// <summary>After a start with limits that every sample (15 to 25 C)
         /// exceeds, Alarm Time shows the time of the first sample, and Clear clears it on the
         /// logger.</summary>
         [Fact]

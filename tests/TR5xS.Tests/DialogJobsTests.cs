@@ -34,7 +34,7 @@ namespace TR5xS.Tests
                 .Single(l => l.StartsWith(field + "=")).Substring(field.Length + 1);
         }
 
-        /// <summary>Job 13: OK stores the chosen action and its folder in the XML ini.</summary>
+        /// <summary>OK stores the chosen action and its folder in the XML ini.</summary>
         [Fact]
         public void GetDataDetail_StoresTheAutoFileActionAndFolder()
         {
@@ -64,7 +64,7 @@ namespace TR5xS.Tests
             }
         }
 
-        /// <summary>Job 17: with the confirmation switched on (as Shift + right-click on the tabs
+        /// <summary>With the confirmation switched on (as Shift + right-click on the tabs
         /// does), Cancel stops the record start; Yes with "do not ask again" starts it and switches
         /// the confirmation off, so the next start asks nothing.</summary>
         [Fact]
@@ -109,7 +109,7 @@ namespace TR5xS.Tests
             }
         }
 
-        /// <summary>Job 19 for a TR-55i: Get settings lists what the logger holds in SetTableDlg.</summary>
+        /// <summary>For a TR-55i: Get settings lists what the logger holds in SetTableDlg.</summary>
         [Fact]
         public void GetSettingsOfATR55i_ListsTheLoggersSettings()
         {
@@ -139,7 +139,7 @@ namespace TR5xS.Tests
             Assert.True(Window.Enabled);
         }
 
-        /// <summary>Job 28 on RS-232C: the dialog lists the COM port that opens, the auto-search
+        /// <summary>On RS-232C: the dialog lists the COM port that opens, the auto-search
         /// finds the logger there, stores the port and switches the window to the model found.</summary>
         [Fact]
         public void SetComport_AutoSearchOnRS232C_StoresThePortAndSwitchesTheModel()
@@ -179,7 +179,7 @@ namespace TR5xS.Tests
             }
         }
 
-        /// <summary>Job 30: the RTR-53's display choice is sent to the logger.</summary>
+        /// <summary>The RTR-53's display choice is sent to the logger.</summary>
         [Fact]
         public void LCDDisplay_SendsTheChoiceToTheRTR53()
         {
@@ -195,7 +195,7 @@ namespace TR5xS.Tests
             Assert.Equal("1", Logger("Lcd"));
         }
 
-        /// <summary>Job 31: the RTR-52PT gets the sensor sent, and Receive reads it back into the
+        /// <summary>The RTR-52PT gets the sensor sent, and Receive reads it back into the
         /// dialog.</summary>
         [Fact]
         public void SetSensor_SendsPt1000AndReadsItBack()
@@ -220,7 +220,7 @@ namespace TR5xS.Tests
             Assert.True(Window.Enabled);
         }
 
-        /// <summary>Job 32: a TR-52i gets IrDA enabled.</summary>
+        /// <summary>A TR-52i gets IrDA enabled.</summary>
         [Fact]
         public void IrdaSettings_EnablesIrdaOnTheTR52i()
         {
@@ -238,7 +238,7 @@ namespace TR5xS.Tests
             Assert.Equal(1, irda.IrdaSetting);
         }
 
-        /// <summary>Job 34: OK stores the resident flag and the °F unit in the registry and starts
+        /// <summary>OK stores the resident flag and the °F unit in the registry and starts
         /// the TR-7xU resident program.</summary>
         [Fact]
         public void AplSettings_StoresTheFlagsAndStartsTheResident()
@@ -261,7 +261,7 @@ namespace TR5xS.Tests
             }, "Tr5xUTstrRegSubKey", "Tr7xUTsrRegKeyStr");
         }
 
-        /// <summary>Job 36: the version dialog shows the version and its OK gives the window back.</summary>
+        /// <summary>The version dialog shows the version and its OK gives the window back.</summary>
         [Fact]
         public void About_ShowsTheVersion()
         {

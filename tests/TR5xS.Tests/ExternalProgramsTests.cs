@@ -9,7 +9,7 @@ namespace TR5xS.Tests
     {
         private readonly string _viewer = Environment.GetEnvironmentVariable("MONO_HELP_VIEWER");
 
-        /// <summary>Job 26: File ▸ Open Graph starts ThermoGraph.exe from the folder of TR5xS.exe
+        /// <summary>File ▸ Open Graph starts ThermoGraph.exe from the folder of TR5xS.exe
         /// (the stand-in is copied there under that name).</summary>
         [Fact]
         public void GraphMenu_StartsThermoGraphNextToTheExe()
@@ -19,7 +19,7 @@ namespace TR5xS.Tests
             Assert.True(KillStarted(ExeDir + "\\ThermoGraph.exe"));
         }
 
-        /// <summary>Jobs 15, 22 and 35: the Get Data and Recording Start help buttons reach the help
+        /// <summary>The Get Data and Recording Start help buttons reach the help
         /// viewer with the model's help file and their page; Help ▸ Help Topics with the file
         /// alone.</summary>
         [Theory]

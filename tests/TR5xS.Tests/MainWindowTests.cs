@@ -21,7 +21,7 @@ namespace TR5xS.Tests
             Assert.Equal(Res("APLNAME_RV52_TEXT"), Window.Text);
         }
 
-        /// <summary>Job 6: message 0x1402 switches the window to the model it carries.</summary>
+        /// <summary>Message 0x1402 switches the window to the model it carries.</summary>
         [Fact]
         public void ModelMessage_SwitchesTheWindowToThatModel()
         {
@@ -30,7 +30,7 @@ namespace TR5xS.Tests
             Assert.Equal(Res("APLNAME_R53_TEXT"), Window.Text);
         }
 
-        /// <summary>Job 6: message 0x1401 with an RVR-52's device code switches the title, the
+        /// <summary>Message 0x1401 with an RVR-52's device code switches the title, the
         /// panels and the menus to the RVR-5 family; an unknown code changes nothing.</summary>
         [Fact]
         public void DeviceCodeMessage_SwitchesTheWholeWindow()
@@ -45,7 +45,7 @@ namespace TR5xS.Tests
             Assert.False(Window.ArmSet_Menu_Strip.Available);
         }
 
-        /// <summary>Job 25: File ▸ Exit closes the window and saves its size; the next window opens
+        /// <summary>File ▸ Exit closes the window and saves its size; the next window opens
         /// at that size.</summary>
         [Fact]
         public void Exit_SavesTheSizeTheNextWindowOpensAt()
@@ -61,7 +61,7 @@ namespace TR5xS.Tests
             Window.Size = before;
         }
 
-        /// <summary>Job 23: the old-series model combo selects the model and its interval list
+        /// <summary>The old-series model combo selects the model and its interval list
         /// (15 entries for a TR52, the 8 of a minute or more for a TR51).</summary>
         [Fact]
         public void OldSeriesModelCombo_SelectsTheModelAndItsIntervals()
@@ -75,7 +75,7 @@ namespace TR5xS.Tests
             Assert.Equal(8, Window.RecIntvlComboBox.Items.Count);
         }
 
-        /// <summary>Job 24: the clock shows now and, for a one-time recording, the time of the
+        /// <summary>The clock shows now and, for a one-time recording, the time of the
         /// 16000th reading.</summary>
         [Fact]
         public void Clock_ShowsNowAndTheOneTimeEnd()

@@ -5,7 +5,7 @@ using Message = TR5xS.Properties.Message;
 
 namespace TR5xS.Tests
 {
-    /// <summary>The input checks of a record start (job 16): nothing is sent to the logger.</summary>
+    /// <summary>The input checks of a record start: nothing is sent to the logger.</summary>
     public class RecordStartRulesTests : WindowJob
     {
         /// <summary>Full-width characters count twice: 4 of them and one more character exceed 8.</summary>

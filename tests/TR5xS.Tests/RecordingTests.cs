@@ -9,7 +9,7 @@ namespace TR5xS.Tests
 {
     public class RecordingTests : AttachedDevice
     {
-        /// <summary>Job 10 for a TR-52S: the program's download thread (DataGetCmd) hands out as
+        /// <summary>For a TR-52S: the program's download thread (DataGetCmd) hands out as
         /// many samples as the 1 s recording took, and they are the ones the logger holds.</summary>
         [Fact]
         public void Download_ReturnsTheSamplesRecorded()
@@ -31,7 +31,7 @@ namespace TR5xS.Tests
             Assert.Equal(raw.rawData.Take(data.Length), data);
         }
 
-        /// <summary>Job 11: asking for the last second gets the newest sample only.</summary>
+        /// <summary>Asking for the last second gets the newest sample only.</summary>
         [Fact]
         public void DownloadOfTheLastSecond_ReturnsTheNewestSample()
         {

@@ -9,13 +9,13 @@ using Xunit;
 namespace TR5xS.Tests
 {
     /// <summary>The resident watcher, TR5xS.exe started with no argument: its start by the
-    /// resident flag (job 1), its polling that opens the tool for the logger on the TR-50U (job 3)
-    /// and its pause between PrStopID and PrStartID (job 5).</summary>
+    /// resident flag, its polling that opens the tool for the logger on the TR-50U
+    /// and its pause between PrStopID and PrStartID.</summary>
     public class ResidentWatcherTests : WindowJob
     {
         private static readonly string Exe = Path.Combine(ExeDir, "TR5xS.exe");
 
-        /// <summary>Job 1: with no argument the program quits at once, with exit code 0, while the
+        /// <summary>With no argument the program quits at once, with exit code 0, while the
         /// resident flag is off; with the flag on it is still there well after that.</summary>
         [Fact]
         public void NoArgument_QuitsWithTheFlagOffAndStaysWithItOn()
@@ -51,7 +51,7 @@ namespace TR5xS.Tests
             });
         }
 
-        /// <summary>Jobs 3 and 5: the resident's polling opens the tool for the TR52S on the
+        /// <summary>The resident's polling opens the tool for the TR52S on the
         /// TR-50U (under the name MyStartWindow gives that family); after PrStopID it opens none
         /// until PrStartID.</summary>
         [Fact]
