@@ -309,8 +309,8 @@ namespace TR5xS {
             return chgSensorOk;
         }
 
-        private void SetDetailData_Base( RecStartDetail_TR55i_BaseData bd, byte sensor, byte mType, ushort llimit, ushort hlimit, ushort jdgtime ) {
-            bd.recunit = ComBaseFunc.RetUnitEnumFrommCode( mType );
+        private void SetDetailData_Base( RecStartDetail_TR55i_BaseData bd, byte sensor, byte mCode, ushort llimit, ushort hlimit, ushort jdgtime ) {
+            bd.recunit = ComBaseFunc.RetUnitEnumFrommCode( mCode );
             // Only the upper nibble is compared, so a difference in the lower nibble alone keeps
             // the current sensor byte.
             if ( ( bd.TemprCp_Sensor_All._b & 0xF0 ) != ( sensor & 0xF0 ) ) {
