@@ -1,5 +1,5 @@
 // Stand-in for the absent vendor device library Td5xFibCom_CS, written from the callers in this
-// repository (001_TR5xS/src). Only the members the project uses exist; names and types follow
+// repository (TR5xS/src). Only the members the project uses exist; names and types follow
 // the call sites. This file: record headers (GET, filled by Td5x_CS) and header requests (SET).
 using System.Runtime.InteropServices;
 

@@ -1,5 +1,5 @@
 // Stand-in for the absent vendor device library: one simulated adapter with one simulated logger
-// on it, written from the callers in this repository (001_TR5xS/src). Td5x_CS hands every
+// on it, written from the callers in this repository (TR5xS/src). Td5x_CS hands every
 // operation to Td5xSim.Call. It answers as the callers expect; it models no device firmware.
 //
 // What is attached is read from the environment on every operation:

@@ -1,5 +1,5 @@
 // Stand-in for the absent vendor device library Td5xFibCom_CS, written from the callers in this
-// repository (001_TR5xS/src). Only the operations the project calls exist, with the parameter
+// repository (TR5xS/src). Only the operations the project calls exist, with the parameter
 // and return types of their call sites. Every operation goes to the simulated adapter and logger
 // in Td5xSim.cs; the TD5X_* environment variables described there choose what is attached.
 using System.Runtime.CompilerServices;

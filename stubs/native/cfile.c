@@ -1,6 +1,6 @@
 /*
  * Stand-in for the absent native data-file writers CFileTrx_CS1.dll, CFilePV5_CS1.dll and
- * CFileRp7_CS1.dll (declared in 001_TR5xS/src/DllWrapper). Their real file formats are not
+ * CFileRp7_CS1.dll (declared in TR5xS/src/DllWrapper). Their real file formats are not
  * known here; each export writes what it is handed in this plain layout (little-endian):
  *
  *   char     tag[4];          "TRX", "PV5", "PVX" or "RP7", NUL-padded
@@ -19,8 +19,8 @@
  *
  * The program builds Windows paths; as MONO_IOMAP does for managed code, '\\' becomes '/'.
  * Each returns 1 (true) when the file was written, 0 when it could not be.
- * Built by the README's build command (gcc, see 001_TR5xS/TR5xS.csproj) and mapped by the
- * dllmap entries in 001_TR5xS/App.config.
+ * Built by the README's build command (gcc, see TR5xS/TR5xS.csproj) and mapped by the
+ * dllmap entries in TR5xS/App.config.
  */
 #include <stdio.h>
 #include <stdint.h>

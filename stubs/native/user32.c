@@ -2,8 +2,8 @@
  * Stand-in for Windows' USER32.DLL under Mono on Linux (Windows' own library is not to be had
  * here). Only the functions that TR5xS declares: ProcessCom.cs and Form1.cs (class Native).
  * There are no Win32 windows here, so nothing is found and no message is delivered.
- * Built by the README's build command (gcc, see 001_TR5xS/TR5xS.csproj) and mapped from
- * USER32.DLL, user32.dll and User32.Dll by the dllmap entries in 001_TR5xS/App.config.
+ * Built by the README's build command (gcc, see TR5xS/TR5xS.csproj) and mapped from
+ * USER32.DLL, user32.dll and User32.Dll by the dllmap entries in TR5xS/App.config.
  */
 #include <stdint.h>
 
