@@ -32,11 +32,11 @@ namespace TR5xS
             {
                 ushort R5Code = rdat.m_R5Code;
                 // This code cannot tell RTR52 from RTR52PT, so it goes to the header check below.
-                if (rdat.m_R5Code != 0x2504)
+                if (rdat.m_R5Code != dDef_Common.Def_RTR52_HW)
                 {
                     // Machines answering with this code share it, so a second code is read through
                     // the 55i query.
-                    if (rdat.m_R5Code == 0x0475)
+                    if (rdat.m_R5Code == dDef_Common.Def_TR55i_HW)
                     {
                         //マシンコードが同じなので型式で判別
                         CGet5sCode_Data gcdat = new CGet5sCode_Data();

@@ -46,7 +46,7 @@ namespace TR5xS
             {
                 // For this code a second, more detailed read replaces machinecodedata. If the
                 // TR57C info call fails, ret stays true and the first code is used.
-                if (machinecodedata.m_R5Code == 1141)   // 1141以外だったらそのまま
+                if (machinecodedata.m_R5Code == dDef_Common.Def_TR55i_HW)   // 1141以外だったらそのまま
                 {
                     CGetTR57CInfo_Data tr57cinfo = new CGetTR57CInfo_Data();
                     if (Td5x_CS.TdTR57C_GetTR57CInfo(tr57cinfo) == true)    // ここから詳細

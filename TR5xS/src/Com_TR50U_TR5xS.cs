@@ -29,7 +29,7 @@ namespace TR5xS {
                 if ( isOK = com_wrap.Get5sCode_FibCom( retData ) ) {
                     // Code 1141 triggers a second query for the TR55i-specific code, whose result
                     // replaces the first.
-                    if ( retData.m_R5Code == 1141 ) {
+                    if ( retData.m_R5Code == dDef_Common.Def_TR55i_HW ) {
                         isOK = com_wrap.Get55iCode_FibCom( retData );
                     }
 

@@ -1802,11 +1802,11 @@ namespace TR5xS
                 // RetComMKindFromDevice. NoCode leaves the display unchanged.
                 oemInfo.GetDateFmtID();
                 if (m.WParam.ToInt32() == 'Q' || m.WParam.ToInt32() == 'P' || m.WParam.ToInt32() == 'R') comKind = ComMachineKind.TR51A;
-                else if (m.WParam.ToInt32() == 0x50F0 || m.WParam.ToInt32() == 0x52F0)  comKind = ComMachineKind.TR51S;
-                else if (m.WParam.ToInt32() == 0x7104 || m.WParam.ToInt32() == 0x7204)  comKind = ComMachineKind.TR51i;
-                else if (m.WParam.ToInt32() == 0x2404 || m.WParam.ToInt32() == 0x2504)  comKind = ComMachineKind.RTR51;
-                else if (m.WParam.ToInt32() == 0x3504)  comKind = ComMachineKind.RTR53;
-                else if (m.WParam.ToInt32() == 0x3304)  comKind = ComMachineKind.RVR52;
+                else if (m.WParam.ToInt32() == dDef_Common.Def_TR51S_HW || m.WParam.ToInt32() == dDef_Common.Def_TR52S_HW)  comKind = ComMachineKind.TR51S;
+                else if (m.WParam.ToInt32() == dDef_Common.Def_TR51i_HW || m.WParam.ToInt32() == dDef_Common.Def_TR52i_HW)  comKind = ComMachineKind.TR51i;
+                else if (m.WParam.ToInt32() == dDef_Common.Def_RTR51_HW || m.WParam.ToInt32() == dDef_Common.Def_RTR52_HW)  comKind = ComMachineKind.RTR51;
+                else if (m.WParam.ToInt32() == dDef_Common.Def_RTR53_HW)  comKind = ComMachineKind.RTR53;
+                else if (m.WParam.ToInt32() == dDef_Common.Def_RVR52_HW)  comKind = ComMachineKind.RVR52;
                 else                                         comKind = ComBaseFunc.RetComMKindFromDevice((ushort)m.WParam.ToInt32());
 
                 if (comKind != ComMachineKind.NoCode)

@@ -23,7 +23,7 @@ namespace TR5xS
             if (this.com_wrap.GetR5Code_FibCom(getMachineCode))
             {
                 // Code 0x2504 is shared, so the header is read to tell RTR52PT apart from RTR52.
-                if (getMachineCode.m_R5Code != 0x2504)
+                if (getMachineCode.m_R5Code != dDef_Common.Def_RTR52_HW)
                 {
                     mk = ComBaseFunc.GetMachineKind_FromCode_TwoByteLength(getMachineCode.m_R5Code);
                 }

@@ -22,7 +22,7 @@ namespace TR5xS
             {
                 // For code 1141 the first lookup is skipped. The lookup below then runs because
                 // ret is still NoCode.
-                if (c5Code.m_R5Code != 1141)
+                if (c5Code.m_R5Code != dDef_Common.Def_TR55i_HW)
                 {
                     ret = ComBaseFunc.GetMachineKind_FromCode_TwoByteLength(c5Code.m_R5Code);
                 }
@@ -72,7 +72,7 @@ namespace TR5xS
                 {
                     // Code 1141 needs a second query through Get55iCode_FibCom, which overwrites
                     // c5Code before the lookup. If that query fails, the result stays NoCode.
-                    if (c5Code.m_R5Code == 1141)
+                    if (c5Code.m_R5Code == dDef_Common.Def_TR55i_HW)
                     {
                         res = this.com_wrap.Get55iCode_FibCom(c5Code);
                     }
