@@ -873,18 +873,7 @@ namespace TR5xS
 							ushort prevSlope  = m_BaseSlope;
 							short  prevOffset = m_BaseOffset;
 							byte[] inByte = MakeHDWSendData (SetSlope, SetOffset);
-							// The record was queued while the buffer was being built. If the write
-							// fails, the queue is rolled back so the list does not show an entry
-							// the device never stored, and the stored slope and offset are restored.
-							if( ImpWriteCom( retCode , inByte )==false )
-							{
-								m_BaseSlope  = prevSlope;
-								m_BaseOffset = prevOffset;
-								if( ComBaseFunc.GetSeriesCode (retCode.mComKind) == MachineKind.TR5xS )
-								{
-									m_adList.ChgListQDef();
-								}
-							}
+							ImpWriteComOrRestore( retCode , inByte , prevSlope , prevOffset );
 						}else if ( ComBaseFunc.GetSeriesCode (retCode.mComKind) == MachineKind.TR5x ) 
 						{
 							  MyUty.MyMsgBoxDIFCODEError(this);
@@ -926,15 +915,7 @@ namespace TR5xS
 					short  prevOffset = m_BaseOffset;
 					byte[] inByte = MakeHDWInitSendData();
 					//-------------- メモリリード＆Wait ＆ ライト -------------
-					if( ImpWriteCom( retCode , inByte )==false )
-					{
-						m_BaseSlope  = prevSlope;
-						m_BaseOffset = prevOffset;
-						if( ComBaseFunc.GetSeriesCode (retCode.mComKind) == MachineKind.TR5xS )
-						{
-							m_adList.ChgListQDef();
-						}
-					}
+					ImpWriteComOrRestore( retCode , inByte , prevSlope , prevOffset );
 				}
 			}else if ( ComBaseFunc.GetSeriesCode (retCode.mComKind) == MachineKind.TR5x ) 
 			{
@@ -1064,6 +1045,24 @@ namespace TR5xS
 			return( string.Format(RetCONFIRM_ADJST_MES() , slope , offset , 5 ));
 		}
 
+
+		/// <summary>
+		/// The record was queued while the buffer was being built. If the write fails, the queue is
+		/// rolled back so the list does not show an entry the device never stored, and the slope
+		/// and offset that building the buffer overwrote are restored.
+		/// </summary>
+		private void ImpWriteComOrRestore( ComCheckState retCode , byte[] wData , ushort prevSlope , short prevOffset )
+		{
+			if( ImpWriteCom( retCode , wData )==false )
+			{
+				m_BaseSlope  = prevSlope;
+				m_BaseOffset = prevOffset;
+				if( ComBaseFunc.GetSeriesCode (retCode.mComKind) == MachineKind.TR5xS )
+				{
+					m_adList.ChgListQDef();
+				}
+			}
+		}
 
 		/// <summary>
 		/// For TR55i models the write proceeds only when the connected device reports the same

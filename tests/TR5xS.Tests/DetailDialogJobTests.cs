@@ -91,10 +91,7 @@ namespace TR5xS.Tests
             Answer = DialogResult.Yes;
             OnDialog = f => EndDialog(f, () => Adjust(f, "20", "20.5"));
             RunUntilMessage(() => Click("Adjustment_Menu_Strip"), Message.COM_END);
-            var memo = new byte[64];
-            Assert.True(Com().MemoRead_FibCom(memo));
-            Assert.Equal(1000, BitConverter.ToUInt16(memo, 0));     // slope 1 (x1000)
-            Assert.Equal(500, BitConverter.ToInt16(memo, 2));       // offset +0.5 (x1000)
+            byte[] memo = AssertAdjustmentMemo(1000, 500);          // slope 1, offset +0.5 (x1000)
             Assert.Equal(1, memo[8]);                               // first history entry: one point
 
             string[] hist = null;
@@ -288,12 +285,14 @@ namespace TR5xS.Tests
             Find<Button>(f, "SendDataBtn").PerformClick();
         }
 
-        private void AssertAdjustmentMemo(int slope, int offset)
+        /// <summary>Checks the slope and offset the logger's memo holds, and returns the memo.</summary>
+        private byte[] AssertAdjustmentMemo(int slope, int offset)
         {
             var memo = new byte[64];
             Assert.True(Com().MemoRead_FibCom(memo));
             Assert.Equal(slope, BitConverter.ToUInt16(memo, 0));
             Assert.Equal(offset, BitConverter.ToInt16(memo, 2));
+            return memo;
         }
 
         private static void SetScale(Form f, string slope, string offset, string unit)
