@@ -20,7 +20,8 @@ namespace TR5xS {
 
             _form.AllRecStDetailSettings.Text = MyResources.GetString("RecStartWarnBtn");
             // 通信可能の場合のみ詳細設定を有効かする２０１４＿０３０４
-            _form.AllRecStDetailSettings.Enabled = (_form.selectMInfo.sComPortKind_prp != ComPortKind.NoPort);
+            // (&=: a TR50C port keeps it disabled, as the base constructor set it)
+            _form.AllRecStDetailSettings.Enabled &= (_form.selectMInfo.sComPortKind_prp != ComPortKind.NoPort);
         }
     }
 }

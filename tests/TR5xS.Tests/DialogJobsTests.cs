@@ -139,6 +139,26 @@ namespace TR5xS.Tests
             Assert.True(Window.Enabled);
         }
 
+        /// <summary>On a TR-50C the TR-52S record start panel keeps its detail (warning)
+        /// settings button disabled, as it keeps the other entries the TR-50C cannot set.</summary>
+        [Fact]
+        public void RecStartPanelOnATR50C_KeepsTheDetailSettingsDisabled()
+        {
+            try
+            {
+                StartWith("TR50C", "TR52S", "TR52S");
+                Click("RecStart_Menu_Strip");
+                Assert.True(Window.AllRecStDetailSettings.Visible);
+                Assert.False(Window.AllRecStDetailSettings.Enabled);
+                Assert.False(Window.AllWarnTimeBtn.Enabled);
+            }
+            finally
+            {
+                SelectMachineKind.GetInstance().SetInitData(ComPortKind.TR50U, ComMachineKind.TR52S,
+                    ComCommandState.RTR5NewCommand);
+            }
+        }
+
         /// <summary>On RS-232C: the dialog lists the COM port that opens, the auto-search
         /// finds the logger there, stores the port and switches the window to the model found.</summary>
         [Fact]
