@@ -646,17 +646,16 @@ namespace TR5xS
                         MyResources.GetString("LTempr_RecSt_SecName"), "");
                     if (getValue != "")
                     {
-                        // Temperatures are parsed as signed 16-bit and stored as ushort by bit
-                        // reinterpretation: "-10" becomes 65526. The writer emits the ushort form,
-                        // so the next read of 65526 overflows Int16, throws, and triggers the
-                        // retry path.
-                        this.m_shdData_RTR5.LTempr = (ushort)Convert.ToInt16(getValue);
+                        // Limits are read into an int and stored as ushort by bit
+                        // reinterpretation, so both the ushort form the writer emits (65526) and
+                        // a signed one ("-10") give the same word.
+                        this.m_shdData_RTR5.LTempr = (ushort)Convert.ToInt32(getValue);
                     }
                     getValue = this.MyReadXML(MyResources.GetString("DefIniFileName_RTR5"),
                         MyResources.GetString("UTempr_RecSt_SecName"), "");
                     if (getValue != "")
                     {
-                        this.m_shdData_RTR5.UTempr = (ushort)Convert.ToInt16(getValue);
+                        this.m_shdData_RTR5.UTempr = (ushort)Convert.ToInt32(getValue);
                     }
                 }
                 catch
@@ -733,13 +732,13 @@ namespace TR5xS
                         MyResources.GetString("LTempr_RecSt_SecName"), "");
                     if (getValue != "")
                     {
-                        this.m_shdData_TR5S.LTempr = (ushort)Convert.ToInt16(getValue);
+                        this.m_shdData_TR5S.LTempr = (ushort)Convert.ToInt32(getValue);
                     }
                     getValue = this.MyReadXML(MyResources.GetString("DefIniFileName_TR5S"),
                         MyResources.GetString("UTempr_RecSt_SecName"), "");
                     if (getValue != "")
                     {
-                        this.m_shdData_TR5S.UTempr = (ushort)Convert.ToInt16(getValue);
+                        this.m_shdData_TR5S.UTempr = (ushort)Convert.ToInt32(getValue);
                     }
                     getValue = this.MyReadXML(MyResources.GetString("DefIniFileName_TR5S"),
                         MyResources.GetString("ArmLED_RecSt_SecName"), "");

@@ -44,6 +44,42 @@ namespace TR5xS.Tests
             Assert.Equal(all.Skip(all.Length - 2), last);
         }
 
+        /// <summary>The record start settings saved for the next start of the program come back
+        /// whole, also a limit word of 32768 or more (the unsigned form of a negative word), for
+        /// the TR-5S and the RTR-5 families.</summary>
+        [Fact]
+        public void SavedRecStartSettings_AreReadBackByTheNextStart()
+        {
+            MakeIniFile_XML ini = MakeIniFile_XML.GetInstance();
+            CGet5sHeader_Data old5s = ini.GetRecStartTableInfo_TR5S;
+            CGetR5Header_Data oldR5 = ini.GetRecStartTableInfo_RTR5;
+            try
+            {
+                var h5s = new CGet5sHeader_Data();
+                h5s.InitDef();
+                h5s.LTempr = 0xFF9C;
+                h5s.UTempr = 0x8000;
+                h5s.ArmLED = 1;
+                ini.RecStartSettings_TR5S(h5s);
+                var r5 = new CGetR5Header_Data();
+                r5.InitDef();
+                r5.LTempr = 0xFF9C;
+                r5.UTempr = 0x8000;
+                ini.RecStartSettings_RTR5(r5);
+
+                var next = new MakeIniFile_XML();
+                CGet5sHeader_Data n5s = next.GetRecStartTableInfo_TR5S;
+                CGetR5Header_Data nR5 = next.GetRecStartTableInfo_RTR5;
+                Assert.Equal(new[] { 0xFF9C, 0x8000, 1 }, new int[] { n5s.LTempr, n5s.UTempr, n5s.ArmLED });
+                Assert.Equal(new[] { 0xFF9C, 0x8000 }, new int[] { nR5.LTempr, nR5.UTempr });
+            }
+            finally
+            {
+                ini.RecStartSettings_TR5S(old5s);
+                ini.RecStartSettings_RTR5(oldR5);
+            }
+        }
+
         private static long Now() => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
         /// <summary>Starts an immediate 1 s recording as RecStart_TR5xNew.RecStartCom sends it, lets
