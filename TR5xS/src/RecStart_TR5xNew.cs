@@ -119,8 +119,7 @@ namespace TR5xS
                     // 合っている場合は次の処理に進む
                     Td5xFibCom_CS.dll.Td5xCom.CGet5sHeader_Data dat1 = new Td5xFibCom_CS.dll.Td5xCom.CGet5sHeader_Data();
                     Td5xFibCom_CS.dll.Td5xCom.CSet5sHeader_Data wbush = new Td5xFibCom_CS.dll.Td5xCom.CSet5sHeader_Data();
-                    // A failed read-back does not advance Retry, so the loop repeats until a read
-                    // succeeds or a send fails.
+                    // A failed read-back counts as a retry, as a mismatched one does.
                     bool getRetry = com_wrapper.Get5sHeader_FibCom(wbush, dat1, true);
                     if (getRetry)
                     {
@@ -134,11 +133,11 @@ namespace TR5xS
                         {
                             break;
                         }
-                        ++Retry;
                     }
-                    // After three mismatched read-backs the logger is told to stop recording, so
-                    // it does not keep logging with unverified settings. The retry message is
-                    // appended to whatever mestr already holds.
+                    ++Retry;
+                    // After three mismatched or failed read-backs the logger is told to stop
+                    // recording, so it does not keep logging with unverified settings. The retry
+                    // message is appended to whatever mestr already holds.
                     if (Retry == 3)//回復しない場合は記録停止。
                     {
                         Com_Wrapper com_wrapper1=new Com_Wrapper(ComPortKind.TR50U2);
