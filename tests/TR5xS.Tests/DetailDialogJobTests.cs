@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using Elvelio.Windows.Forms.Validation;
 using Td5xFibCom_CS.dll.Td5xCom;
 using Message = TR5xS.Properties.Message;
 using Xunit;
@@ -187,6 +188,15 @@ namespace TR5xS.Tests
             OnDialog = f => EndDialog(f, () => SetScale(f, slope, offset, unit));
             RunUntilMessage(() => Click("ChgScale_CToolStripMenuItem"), Message.ResourceManager.GetString(error));
             Assert.DoesNotContain(Message.COM_END, Messages);
+        }
+
+        /// <summary>The text boxes' compare and range rules find a text that does not parse as
+        /// the type unequal and out of range.</summary>
+        [Fact]
+        public void ValidationOfATextThatDoesNotParse_IsUnequalAndOutOfRange()
+        {
+            Assert.NotEqual(0, ValidationData.Compare(ValidationData.ValidationDataType.Integer, "", "5"));
+            Assert.False(ValidationData.RangeCheck(ValidationData.ValidationDataType.Integer, "x", "0", "10"));
         }
 
         /// <summary>In two-point mode a point box still holding a lone "-" keeps the preview from

@@ -76,13 +76,13 @@ namespace Elvelio.Windows.Forms.Validation
             return true;
         }
         /// <summary>
-        /// An unparsable `check` gives -1, which callers read as "not equal". `_data` must already
-        /// hold a parsed value.
+        /// An unparsable `check`, or data that did not parse, gives -1, which callers read as
+        /// "not equal".
         /// </summary>
         virtual public int Compare(string check)
         {
             object checkvalue;
-            if (TryParse(_type, check, out checkvalue) == false)
+            if (_data == null || TryParse(_type, check, out checkvalue) == false)
             {
                 return -1;
             }
@@ -124,8 +124,9 @@ namespace Elvelio.Windows.Forms.Validation
                 }
             }
             IComparable data = (IComparable)_data;
-            // The checks are inclusive: a value equal to min or max passes.
-            if (data.CompareTo(minvalue) < 0)
+            // The checks are inclusive: a value equal to min or max passes. Data that did not
+            // parse is out of range.
+            if (data == null || data.CompareTo(minvalue) < 0)
             {
                 return false;
             }
